@@ -1,0 +1,54 @@
+using Microsoft.Win32;
+using System;
+using System.Linq;
+using System.Windows.Forms;
+
+namespace TalveVex
+{
+    public static class Program
+    {
+        /// <summary>
+        /// project main
+        /// </summary>
+        [STAThread]
+        public static void Main()
+        {
+            // Registry cleanup runs before any UI is created. Any failure, including DeleteSubKey
+            // throwing when the key has subkeys, is ignored so that startup continues.
+            RemoveOldStuff();
+            Application.EnableVisualStyles();
+            // This must be called before the first window is created, otherwise WinForms throws.
+            Application.SetCompatibleTextRenderingDefault(false);
+
+            //load embedded assemblies
+            EmbeddedAssembly.Load("TalveVex.PdfSharp.dll", "PdfSharp.dll");
+            // The handler must be registered before MainForm is created, so that assemblies
+            // requested later, such as PdfSharp, are resolved from the embedded copies.
+            AppDomain.CurrentDomain.AssemblyResolve += Current_Domain_AssemblyRevolve;
+            Application.Run(new MainForm());
+        }
+
+        private static System.Reflection.Assembly Current_Domain_AssemblyRevolve(Object sender, ResolveEventArgs e)
+        {
+            // Returning null lets the runtime continue its normal resolution failure.
+            return EmbeddedAssembly.Get(e.Name);
+        }
+
+        /// <summary>
+        /// remove old registry stuff
+        /// </summary>
+        private static void RemoveOldStuff()
+        {
+            try
+            {
+                if (Registry.CurrentUser.GetSubKeyNames().Contains("Semi_rotary_drives"))
+                {
+                    Registry.CurrentUser.DeleteSubKey("Semi_rotary_drives");
+                }
+            }
+            catch (Exception)
+            {
+            }
+        }
+    }
+}
