@@ -1,4 +1,4 @@
-using Translation;
+using static TalveVex.Translation;
 
 namespace TalveVex
 {

@@ -1,9 +1,9 @@
-using DataSetSchwenkantriebe;
+using static TalveVex.DataSetSchwenkantriebe;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Data;
 using System.Linq;
-using Translation;
+using static TalveVex.Translation;
 
 namespace TalveVex
 {

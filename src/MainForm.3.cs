@@ -5,7 +5,7 @@ using System.Data;
 using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
-using Translation;
+using static TalveVex.Translation;
 
 namespace TalveVex
 {

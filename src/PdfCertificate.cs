@@ -38,19 +38,18 @@ namespace TalveVex
             var security = pdf.SecuritySettings;
             security.PermitExtractContent = false;
             security.PermitModifyDocument = false;
-            security.PermitAccessibilityExtractContent = false;
             security.PermitAnnotations = false;
             security.PermitFormsFill = false;
 
             // Everything on the first page is drawn through this graphics object; the accessories
             // page gets its own.
             var xGraph = XGraphics.FromPdfPage(page);
-            XFont fontBold = new XFont("Trebuchet Ms", 8.75, XFontStyle.Bold);
-            XFont fontPlain = new XFont("Trebuchet Ms", 8.75, XFontStyle.Regular);
-            XFont fontTitle = new XFont("Trebuchet Ms", 12.75, XFontStyle.Bold);
-            XFont fontHint = new XFont("Trebuchet Ms", 5.0, XFontStyle.Regular);
-            XFont fontCategory = new XFont("Trebuchet Ms", 9.75, XFontStyle.Bold);
-            XFont fontDate = new XFont("Trebuchet MS", 9.75, XFontStyle.Regular);
+            XFont fontBold = new XFont("Trebuchet Ms", 8.75, XFontStyleEx.Bold);
+            XFont fontPlain = new XFont("Trebuchet Ms", 8.75, XFontStyleEx.Regular);
+            XFont fontTitle = new XFont("Trebuchet Ms", 12.75, XFontStyleEx.Bold);
+            XFont fontHint = new XFont("Trebuchet Ms", 5.0, XFontStyleEx.Regular);
+            XFont fontCategory = new XFont("Trebuchet Ms", 9.75, XFontStyleEx.Bold);
+            XFont fontDate = new XFont("Trebuchet MS", 9.75, XFontStyleEx.Regular);
 
             //Setting the logo and headline
             AddLogo(xGraph, page, System.IO.Directory.GetCurrentDirectory() + "\\Zallevia_Logo.png", page.Width - XUnit.FromMillimeter(50.0),
@@ -119,7 +118,7 @@ namespace TalveVex
 
             // The image is placed at the current cursor position without advancing it, so the
             // type-code and part-number rows run beside it from the label column.
-            var img2 = XImage.FromGdiPlusImage(Util.GetImage(antDec.PictureKey));
+            var img2 = XImage.FromStream(PngStream(Util.GetImage(antDec.PictureKey)));
 
             AddImage(xGraph, img2, textMargLeft, pageXPos, page, 20, 20, fontBold);
 
@@ -190,7 +189,7 @@ namespace TalveVex
                 // The type-code row has already advanced the cursor, so the valve image is raised
                 // by 3.5 mm to line up with that row.
                 var img3StartPos = pageXPos - (XUnit)XUnit.FromMillimeter(3.5);
-                var img3 = XImage.FromGdiPlusImage(Util.GetImage(valvDec.PictureKey));
+                var img3 = XImage.FromStream(PngStream(Util.GetImage(valvDec.PictureKey)));
                 AddImage(xGraph, img3, textMargLeft, img3StartPos, page, 20, 20, fontBold);
             }
 
@@ -353,7 +352,7 @@ namespace TalveVex
             // The logo is always read from the embedded resource, and imagePath is not used. It is
             // drawn 40 × 7.2 mm, at 160 mm from the left on A4 (width minus 50 mm) and 50 mm from
             // the top.
-            var img = XImage.FromGdiPlusImage(System.Drawing.Image.FromStream(System.Reflection.Assembly.GetEntryAssembly().GetManifestResourceStream("TalveVex.Resources.Zallevia_Logo.png")));
+            var img = XImage.FromStream(typeof(PdfCertificate).Assembly.GetManifestResourceStream("TalveVex.Resources.Zallevia_Logo.png"));
             xGraph.DrawImage(img, xPos, yPos, XUnit.FromMillimeter(40.0), XUnit.FromMillimeter(7.2));
 
         }
@@ -375,8 +374,8 @@ namespace TalveVex
                 {
                     (chart1 as System.Windows.Forms.DataVisualization.Charting.Chart).SaveImage(stream,
                         System.Windows.Forms.DataVisualization.Charting.ChartImageFormat.Png);
-                    var img =
-                        XImage.FromGdiPlusImage(System.Drawing.Image.FromStream(stream));
+                    stream.Position = 0;
+                    var img = XImage.FromStream(stream);
                     // The width spans from xPos to the right margin, which on A4 is 210 − 22 − 50
                     // = 138 mm.
                     xGraph.DrawImage(img, xPos, yPos + size.Height, page.Width - xPos - margRight,
@@ -542,6 +541,14 @@ namespace TalveVex
                 }
             }
             return lineNumber;
+        }
+
+        private static System.IO.Stream PngStream(System.Drawing.Image image)
+        {
+            var stream = new System.IO.MemoryStream();
+            image.Save(stream, System.Drawing.Imaging.ImageFormat.Png);
+            stream.Position = 0;
+            return stream;
         }
 
         private static void AddImage(XGraphics xGraph, XImage img, XUnit xPos, XUnit yPos, PdfPage page, float widthMM, float heightMM, XFont font)

@@ -16,6 +16,8 @@ namespace TalveVex
             // Registry cleanup runs before any UI is created. Any failure, including DeleteSubKey
             // throwing when the key has subkeys, is ignored so that startup continues.
             RemoveOldStuff();
+            // PDFsharp finds no system fonts without a resolver; set once, before the first XFont.
+            PdfSharp.Fonts.GlobalFontSettings.FontResolver = new PdfSharp.Snippets.Font.FailsafeFontResolver();
             Application.EnableVisualStyles();
             // This must be called before the first window is created, otherwise WinForms throws.
             Application.SetCompatibleTextRenderingDefault(false);
