@@ -58,6 +58,7 @@ namespace TalveVex
                 if (item.Language == language)
                 {
                     var newEntry = new ToolStripMenuItem(item.Portal_key);
+                    newEntry.Name = item.Portal_key;
                     newEntry.CheckedChanged += portal_code_selection_changed;
                     newEntry.Click += toolStripMenuItem_click;
                     if (newEntry.Text == PortalCode)
