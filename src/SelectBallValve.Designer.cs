@@ -199,6 +199,7 @@ namespace TalveVex
             this.SealingMaterialComboBox.Size = new System.Drawing.Size(247, 21);
             this.SealingMaterialComboBox.TabIndex = 73;
             this.SealingMaterialComboBox.DropDown += new System.EventHandler(this.ComboBox_DropDown);
+            this.SealingMaterialComboBox.DropDownClosed += new System.EventHandler(this.ComboBox_DropDownClosed);
             this.SealingMaterialComboBox.SelectedValueChanged += new System.EventHandler(this.ComboBox_SelectedValueChanged);
             // 
             // OkButton
@@ -229,6 +230,7 @@ namespace TalveVex
             this.ValveFunctionComboBox.Size = new System.Drawing.Size(247, 21);
             this.ValveFunctionComboBox.TabIndex = 69;
             this.ValveFunctionComboBox.DropDown += new System.EventHandler(this.ComboBox_DropDown);
+            this.ValveFunctionComboBox.DropDownClosed += new System.EventHandler(this.ComboBox_DropDownClosed);
             this.ValveFunctionComboBox.SelectedValueChanged += new System.EventHandler(this.ComboBox_SelectedValueChanged);
             // 
             // NominalDiameterComboBox
@@ -241,6 +243,7 @@ namespace TalveVex
             this.NominalDiameterComboBox.Size = new System.Drawing.Size(247, 21);
             this.NominalDiameterComboBox.TabIndex = 68;
             this.NominalDiameterComboBox.DropDown += new System.EventHandler(this.ComboBox_DropDown);
+            this.NominalDiameterComboBox.DropDownClosed += new System.EventHandler(this.ComboBox_DropDownClosed);
             this.NominalDiameterComboBox.SelectedValueChanged += new System.EventHandler(this.ComboBox_SelectedValueChanged);
             // 
             // ValveConnectionComboBox
@@ -253,6 +256,7 @@ namespace TalveVex
             this.ValveConnectionComboBox.Size = new System.Drawing.Size(247, 21);
             this.ValveConnectionComboBox.TabIndex = 67;
             this.ValveConnectionComboBox.DropDown += new System.EventHandler(this.ComboBox_DropDown);
+            this.ValveConnectionComboBox.DropDownClosed += new System.EventHandler(this.ComboBox_DropDownClosed);
             this.ValveConnectionComboBox.SelectedValueChanged += new System.EventHandler(this.ComboBox_SelectedValueChanged);
             // 
             // MaterialComboBox

@@ -658,6 +658,8 @@ namespace TalveVex
             this.ShutOfMaterialComboBox.Name = "ShutOfMaterialComboBox";
             this.ShutOfMaterialComboBox.Size = new System.Drawing.Size(247, 21);
             this.ShutOfMaterialComboBox.TabIndex = 75;
+            this.ShutOfMaterialComboBox.DropDown += new System.EventHandler(this.ComboBox_DropDown);
+            this.ShutOfMaterialComboBox.DropDownClosed += new System.EventHandler(this.ComboBox_DropDownClosed);
             this.ShutOfMaterialComboBox.SelectedValueChanged += new System.EventHandler(this.ComboBox_SelectedValueChanged);
             // 
             // NominalPressureComboBox
@@ -669,6 +671,8 @@ namespace TalveVex
             this.NominalPressureComboBox.Name = "NominalPressureComboBox";
             this.NominalPressureComboBox.Size = new System.Drawing.Size(247, 21);
             this.NominalPressureComboBox.TabIndex = 73;
+            this.NominalPressureComboBox.DropDown += new System.EventHandler(this.ComboBox_DropDown);
+            this.NominalPressureComboBox.DropDownClosed += new System.EventHandler(this.ComboBox_DropDownClosed);
             this.NominalPressureComboBox.SelectedValueChanged += new System.EventHandler(this.ComboBox_SelectedValueChanged);
             // 
             // OkButton
@@ -698,6 +702,8 @@ namespace TalveVex
             this.ValveFunctionComboBox.Name = "ValveFunctionComboBox";
             this.ValveFunctionComboBox.Size = new System.Drawing.Size(247, 21);
             this.ValveFunctionComboBox.TabIndex = 69;
+            this.ValveFunctionComboBox.DropDown += new System.EventHandler(this.ComboBox_DropDown);
+            this.ValveFunctionComboBox.DropDownClosed += new System.EventHandler(this.ComboBox_DropDownClosed);
             this.ValveFunctionComboBox.SelectedValueChanged += new System.EventHandler(this.ComboBox_SelectedValueChanged);
             // 
             // NominalDiameterComboBox
@@ -709,6 +715,8 @@ namespace TalveVex
             this.NominalDiameterComboBox.Name = "NominalDiameterComboBox";
             this.NominalDiameterComboBox.Size = new System.Drawing.Size(247, 21);
             this.NominalDiameterComboBox.TabIndex = 68;
+            this.NominalDiameterComboBox.DropDown += new System.EventHandler(this.ComboBox_DropDown);
+            this.NominalDiameterComboBox.DropDownClosed += new System.EventHandler(this.ComboBox_DropDownClosed);
             this.NominalDiameterComboBox.SelectedValueChanged += new System.EventHandler(this.ComboBox_SelectedValueChanged);
             // 
             // ValveConnectionComboBox
@@ -720,6 +728,8 @@ namespace TalveVex
             this.ValveConnectionComboBox.Name = "ValveConnectionComboBox";
             this.ValveConnectionComboBox.Size = new System.Drawing.Size(247, 21);
             this.ValveConnectionComboBox.TabIndex = 67;
+            this.ValveConnectionComboBox.DropDown += new System.EventHandler(this.ComboBox_DropDown);
+            this.ValveConnectionComboBox.DropDownClosed += new System.EventHandler(this.ComboBox_DropDownClosed);
             this.ValveConnectionComboBox.SelectedValueChanged += new System.EventHandler(this.ComboBox_SelectedValueChanged);
             // 
             // MaterialComboBox
@@ -731,6 +741,8 @@ namespace TalveVex
             this.MaterialComboBox.Name = "MaterialComboBox";
             this.MaterialComboBox.Size = new System.Drawing.Size(247, 21);
             this.MaterialComboBox.TabIndex = 66;
+            this.MaterialComboBox.DropDown += new System.EventHandler(this.ComboBox_DropDown);
+            this.MaterialComboBox.DropDownClosed += new System.EventHandler(this.ComboBox_DropDownClosed);
             this.MaterialComboBox.SelectedValueChanged += new System.EventHandler(this.ComboBox_SelectedValueChanged);
             // 
             // SelectButterflyValve
