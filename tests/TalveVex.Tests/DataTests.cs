@@ -1,0 +1,110 @@
+using System.Collections.Generic;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using Xunit;
+
+namespace TalveVex.Tests
+{
+    /// <summary>
+    /// The catalogue as the program reads it: typed tables, decoder lists, texts and the lookups
+    /// the calculation rests on.
+    /// </summary>
+    public class DataTests
+    {
+        /// <summary>
+        /// The inputs DataSource reads while loading: 5.5 bar, 25 Nm.
+        /// </summary>
+        private class Inputs : IActiveApplicationData, IApplicationData
+        {
+            public float Pressure { get; set; } = 5.5f;
+            public string FlangeKey { get; set; }
+            public int WidthAcrossFlats { get; set; }
+            public bool HasAdditionalPart { get; set; }
+            public IList<Accessories> Accessories { get; } = new List<Accessories>();
+            public string SelectedActuatorIdentCode { get; set; }
+            public string SelectedZalleviaValve { get; set; } = string.Empty;
+            public double BreakawayTorque { get; set; } = 25;
+            public bool IsDoubleActing { get; set; }
+            public bool IsNormallyClosed { get; set; }
+            public bool IsBallValve { get; set; }
+        }
+
+        private static T Field<T>(object o, string name)
+        {
+            return (T)o.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(o);
+        }
+
+        [Fact]
+        public void DataFillsTheTypedTablesAndDataSourceBuildsItsDecoderLists()
+        {
+            // An empty sealing material reads back as empty text, missing temperatures and kit as null.
+            DataSetSchwenkantriebe.ZalleviaBallValveRow vzag = Data.GetData.ZalleviaBallValves.Single(f => f.Type.StartsWith("VZAG-"));
+            Assert.Equal(string.Empty, vzag.SealingMaterial);
+            Assert.True(vzag.IsMediumTempMinNull() && vzag.IsKitIDNull());
+            Assert.IsType<DataSetSchwenkantriebe.ZalleviaBallValveDataTable>(Data.GetData.ZalleviaBallValves.Copy());
+
+            var source = new DataSource(new Inputs(), new Inputs());
+            Assert.Equal(28.2, source.DoubleActingActuatorDecoders["DAPS-0016-090-R-F04"].NominalTorque, 6);
+            Assert.Equal("60", source.SingleActingActuatorDecoders["DFPD-120-RP-90-RS60-F0507"].SpringSize);
+            Assert.Equal("DAPS-0016-090-R", source.ValveCombinations["VZBA-15-GGG-63-T-22-F04-PD16-R-90"].Actuator);
+            Assert.IsType<ReducingSleeve>(source.AdditionalPartDecoders["DARQ-R-1-S14-S11"].Additional_part);
+        }
+
+        [Fact]
+        public void PressureKeysAndFlangeDiametersComeFromTheirTables()
+        {
+            var source = new DataSource(new Inputs(), new Inputs());
+            Assert.Equal("P5_5", source.GetPressureKeyOfValue(5.5f));
+            Assert.Null(source.GetPressureKeyOfValue(9f));
+            Assert.Equal(70f, source.GetDiameterForFlangeKey("F07"));
+            // Only single patterns have a row.
+            Assert.Equal(0f, source.GetDiameterForFlangeKey("F0507"));
+        }
+
+        [Fact]
+        public void TheLanguageMenuSwitchesEveryTextToGerman()
+        {
+            // Every key has a text in both languages.
+            var keys = Data.GetData.Translation.GroupBy(r => r.Language).ToDictionary(g => g.Key, g => g.Select(r => r.Text_key).OrderBy(k => k).ToList());
+            Assert.Equal(keys["en"], keys["de"]);
+
+            using (var main = new MainForm())
+            {
+                ToolStripMenuItem languages = Field<ToolStripMenuItem>(main, "languageToolStripMenuItem");
+                Label valveTitle = Field<Label>(main, "lblValveTitle");
+                try
+                {
+                    Assert.Equal("Valve data", valveTitle.Text);
+                    languages.DropDownItems.Cast<ToolStripItem>().Single(i => i.Text == "Deutsch").PerformClick();
+                    Assert.Equal("Armaturendaten", valveTitle.Text);
+                    Assert.Equal("Kugelhahn", Translation.GetTranslation.GetText("gen_ballvalve"));
+                    Assert.Equal(string.Empty, Translation.GetTranslation.GetText("no_such_key"));
+                }
+                finally
+                {
+                    languages.DropDownItems.Cast<ToolStripItem>().Single(i => i.Text == "English").PerformClick();
+                }
+            }
+        }
+
+        [Theory]
+        [InlineData("VZBA-15-GGG-63-T-22-F04", true)]
+        [InlineData("VZAB-50-GG-16-E-V-F05-W", false)]
+        public void ACatalogueValveFindsItsCombinationAtTheDefaultSettings(string type, bool isBallValve)
+        {
+            using (var main = new MainForm())
+            {
+                Field<RadioButton>(main, isBallValve ? "rbtnBall" : "rbtnButterfly").Checked = true;
+                Field<CheckBox>(main, isBallValve ? "UseSpecifiedBallValveCheckBox" : "UseSpecifiedButterflyValveCheckBox").Checked = true;
+                ComboBox valves = Field<ComboBox>(main, isBallValve ? "BallValveComboBox" : "ButterflyValveComboBox");
+                valves.SelectedIndex = valves.FindStringExact(type);
+
+                // The cheapest drive for the valve's own torque is the one of its combination.
+                var args = new object[] { null };
+                Assert.True((bool)typeof(MainForm).GetMethod("LookUpForCombination", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(main, args));
+                Assert.StartsWith(((ValveCombinationDecoder)args[0]).Actuator, main.SelectedActuatorIdentCode);
+            }
+        }
+    }
+}
