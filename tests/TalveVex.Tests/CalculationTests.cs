@@ -1,0 +1,100 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using Xunit;
+
+namespace TalveVex.Tests
+{
+    public class CalculationTests
+    {
+        /// <summary>
+        /// Inputs of the main window as the calculation reads them: 5.5 bar, no catalogue valve.
+        /// </summary>
+        private class Inputs : IActiveApplicationData, IApplicationData
+        {
+            public float Pressure { get; set; } = 5.5f;
+            public string FlangeKey { get; set; }
+            public int WidthAcrossFlats { get; set; }
+            public bool HasAdditionalPart { get; set; }
+            public IList<Accessories> Accessories { get; } = new List<Accessories>();
+            public string SelectedActuatorIdentCode { get; set; }
+            public string SelectedZalleviaValve { get; set; } = string.Empty;
+            public double BreakawayTorque { get; set; } = 25;
+            public bool IsDoubleActing { get; set; }
+            public bool IsNormallyClosed { get; set; }
+            public bool IsBallValve { get; set; }
+        }
+
+        private static readonly DataSource Tec = new DataSource(new Inputs(), new Inputs());
+
+        private static SortedList<string, ResultCombination> Calculate(bool doubleActing, IValve valve, bool flanges)
+        {
+            var manager = new ActuatorManager(Tec);
+            manager.CreateActuatorListString(Tec, doubleActing, 5.5f, valve);
+            manager.SeekForAdditionalParts(Tec, doubleActing, new Inputs { HasAdditionalPart = flanges }, valve);
+            return manager.ResultListWithAdditionalParts;
+        }
+
+        private static double[] Rounded(double[] points) => points.Select(p => Math.Round(p, 6)).ToArray();
+
+        [Fact]
+        public void LargerTorqueMovesToLargerDrivesAndResetFactorDropsWeakSpring()
+        {
+            // Smallest size per family (DAPS, DFPD) of the double acting results.
+            int[] Smallest(double torque) => Calculate(true, new BallValve(true, torque, 1.1f, 0f, "F05", 14), false).Keys
+                .GroupBy(k => k.Substring(0, 4)).OrderBy(g => g.Key)
+                .Select(g => g.Min(k => int.Parse(Tec.DoubleActingActuatorDecoders[k].SizeKey))).ToArray();
+            Assert.Equal(new[] { 8, 20 }, Smallest(12));
+            Assert.Equal(new[] { 32, 80 }, Smallest(40));
+
+            // DAPS-0016 spring 2 gives 11.6 Nm at the seat: enough for 11 Nm safety torque, not for 30 % more.
+            Assert.Contains("DAPS-0016-090-RS2-F04", Calculate(false, new BallValve(true, 10, 1.1f, 0f, "F04", 11), false).Keys);
+            var withReset = Calculate(false, new BallValve(true, 10, 1.1f, 0.3f, "F04", 11), false).Keys;
+            Assert.DoesNotContain(withReset, k => k.StartsWith("DAPS-0016"));
+            Assert.Single(withReset, k => k.StartsWith("DAPS-0032"));
+        }
+
+        [Fact]
+        public void ProfileScalesWithTorqueAndIsMirroredForNormallyOpen()
+        {
+            var ball = new BallValve(true, 10, 1.5f, 0.25f, "F05", 14);
+            Assert.Equal(new[] { 10, 6, 4.5, 4, 4, 4, 4, 4.5, 5, 6 }, Rounded(ball.ValvePoints));
+            Assert.Equal(new[] { 15, 9, 6.75, 6, 6, 6, 6, 6.75, 7.5, 9 }, Rounded(ball.SafetyPoints));
+            Assert.Equal(new double[] { 18.75, 0, 0, 0, 0, 0, 0, 0, 0, 0 }, Rounded(ball.ResetTorquePoints));
+
+            var butterfly = new ButterflyValve(false, 10, 1.5f, 0.25f, "F05", 14);
+            Assert.Equal(new[] { 5, 6.5, 7, 6, 5, 4.5, 4.5, 5.5, 7.5, 10 }, Rounded(butterfly.ValvePoints));
+            Assert.Equal(new double[] { 0, 0, 0, 0, 0, 0, 0, 0, 0, 18.75 }, Rounded(butterfly.ResetTorquePoints));
+
+            // Changing the normal position moves the seat back to 0°.
+            butterfly.IsNormallyClosed = true;
+            Assert.Equal(new[] { 10, 7.5, 5.5, 4.5, 4.5, 5, 6, 7, 6.5, 5 }, Rounded(butterfly.ValvePoints));
+            Assert.Equal(new double[] { 18.75, 0, 0, 0, 0, 0, 0, 0, 0, 0 }, Rounded(butterfly.ResetTorquePoints));
+        }
+
+        [Fact]
+        public void DoublePatternFlangeMeetsEachOfItsPatterns()
+        {
+            var f0507 = new Flange("F0507", Tec);
+            Assert.True(f0507.IsCombinationCompatible(new Flange("F05", Tec)));
+            Assert.True(new Flange("F07", Tec).IsCombinationCompatible(f0507));
+            Assert.True(f0507.IsCombinationCompatible(new Flange("F0710", Tec)));
+            Assert.False(f0507.IsCombinationCompatible(new Flange("F0304", Tec)));
+            Assert.False(f0507.IsCombinationCompatible(new Flange(null, Tec)));
+        }
+
+        // DAPS-0032-090-R-F05 has flange F05 and width across flats 14.
+        [Theory]
+        [InlineData("F05", 14, "ResCombFitsDirectly", false)]
+        [InlineData("F05", 11, "ResCombBush", true)]
+        [InlineData("F05", 8, "ResCombBushOnlyZallevia", false)]
+        [InlineData("F05", 17, "ResCombBridgeOnlyZallevia", false)]
+        [InlineData("F03", 11, "ResCombBridge", true)]
+        public void FlangeDataDecideTheAdditionalParts(string valveFlange, int valveWidth, string expectedKey, bool fromCatalogue)
+        {
+            ResultCombination result = Calculate(true, new BallValve(true, 1, 1.1f, 0f, valveFlange, valveWidth), true)["DAPS-0032-090-R-F05"];
+            Assert.Equal(expectedKey, result.TranslationKey);
+            Assert.Equal(fromCatalogue, result.IsInCatalogue && result.HasAdditionalParts);
+        }
+    }
+}
