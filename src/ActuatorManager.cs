@@ -324,17 +324,17 @@ namespace TalveVex
                                 {
                                     if(TmpResCom.ActuatorTypeCode == punkteStr)
                                     {
-                                        // Double acting with additional parts: the same-size
-                                        // variant whose mounting parts cost the same or less goes
-                                        // into hilfeListe, otherwise the current actuator does.
-                                        // Because of the break, only the first result with that
-                                        // type code is compared.
-                                        if (TmpResCom.AdditionalPartsValue <= actuator.AdditionalPartsValue)//actuator with additional parts value cheaper or equal --> preferd selected actuator.
+                                        // Double acting with additional parts: when the current
+                                        // actuator's mounting parts cost the same or less, the
+                                        // same-size variant goes into hilfeListe, otherwise the
+                                        // current actuator does. Because of the break, only the
+                                        // first result with that type code is compared.
+                                        if (actuator.AdditionalPartsValue <= TmpResCom.AdditionalPartsValue)//actuator with additional parts value cheaper or equal --> preferd selected actuator.
                                         {
                                             hilfeListe.Add(punkteStr);
                                             break;
                                         }
-                                        else//actuator is cheaper --> but different size --> save them both --> we need this actuator for other pressures.
+                                        else//the same-size variant is cheaper --> this actuator goes into hilfeListe.
                                         {
                                             hilfeListe.Add(actuator.ActuatorTypeCode);
                                             break;
@@ -373,7 +373,7 @@ namespace TalveVex
                                     // lower or equal SymmetricFactorActuator is kept and the other
                                     // goes to hilfeListe. Because of the break, only the first
                                     // matching result in resCombList is compared.
-                                    if (TmpResCom.SymmetricFactorActuator <= actuator.SymmetricFactorActuator)//symetricfactorsmaller or equal --> preferd actuator
+                                    if (actuator.SymmetricFactorActuator <= TmpResCom.SymmetricFactorActuator)//symetricfactorsmaller or equal --> preferd actuator
                                     {
                                         hilfeListe.Add(sizeActorKey);
                                         break;
@@ -388,7 +388,7 @@ namespace TalveVex
                         }
                         // Only when additional parts were asked for and the current actuator
                         // survived the symmetric factor check do the mounting part costs decide
-                        // further. A same-size variant with an equal or lower AdditionalPartsValue
+                        // further. A same-size variant with an equal or higher AdditionalPartsValue
                         // is then dropped as well.
                         if (appDataActiv.HasAdditionalPart && !hilfeListe.Contains(actuator.ActuatorTypeCode))
                         {
@@ -400,7 +400,7 @@ namespace TalveVex
                                     {
                                         if (TmpResCom.ActuatorTypeCode == sizeStr)
                                         {
-                                            if (TmpResCom.AdditionalPartsValue <= actuator.AdditionalPartsValue)//actuator with additional parts value cheaper or equal --> preferd selected actuator.
+                                            if (actuator.AdditionalPartsValue <= TmpResCom.AdditionalPartsValue)//actuator with additional parts value cheaper or equal --> preferd selected actuator.
                                             {
                                                 hilfeListe.Add(sizeStr);
                                                 break;

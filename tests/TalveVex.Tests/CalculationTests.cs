@@ -51,7 +51,9 @@ namespace TalveVex.Tests
             Assert.Contains("DAPS-0016-090-RS2-F04", Calculate(false, new BallValve(true, 10, 1.1f, 0f, "F04", 11), false).Keys);
             var withReset = Calculate(false, new BallValve(true, 10, 1.1f, 0.3f, "F04", 11), false).Keys;
             Assert.DoesNotContain(withReset, k => k.StartsWith("DAPS-0016"));
+            // Of the same-size spring sets the one whose air and spring strokes exceed the valve most evenly stays.
             Assert.Single(withReset, k => k.StartsWith("DAPS-0032"));
+            Assert.Contains("DAPS-0032-090-RS2-F05", withReset);
         }
 
         [Fact]
@@ -81,6 +83,15 @@ namespace TalveVex.Tests
             Assert.True(f0507.IsCombinationCompatible(new Flange("F0710", Tec)));
             Assert.False(f0507.IsCombinationCompatible(new Flange("F0304", Tec)));
             Assert.False(f0507.IsCombinationCompatible(new Flange(null, Tec)));
+        }
+
+        [Fact]
+        public void OfTwoSameSizeDrivesTheOneWithCheaperMountingPartsStays()
+        {
+            // 60 Nm needs size 60 at least; its F10 variant fits an F10 valve directly, the F07 one needs a bridge.
+            var results = Calculate(true, new BallValve(true, 60, 1.1f, 0f, "F10", 17), true);
+            Assert.Equal("ResCombFitsDirectly", results["DAPS-0060-090-R-F10"].TranslationKey);
+            Assert.DoesNotContain("DAPS-0060-090-R-F07", results.Keys);
         }
 
         // DAPS-0032-090-R-F05 has flange F05 and width across flats 14.
