@@ -247,12 +247,13 @@ namespace TalveVex
                             countDFPD++;
                     }
 
-                    // Every control whose name contains "_" plus a row number up to i is made
-                    // visible, so rows used so far appear. This runs inside the outer loop and
-                    // repeats for every result, including skipped ones.
+                    // Every row panel whose name contains "Row_" plus a row number up to i is made
+                    // visible, so rows used so far appear; the column headers keep their own
+                    // visibility. This runs inside the outer loop and repeats for every result,
+                    // including skipped ones.
                     for (int l = 1; l <= i; l++)
                         foreach (Control c in this.tableLayoutPanelErgebnisse.Controls)
-                            if (c.Name.Contains("_" + l))
+                            if (c.Name.Contains("Row_" + l))
                                 c.Visible = true;
                 }
             }

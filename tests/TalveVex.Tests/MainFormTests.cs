@@ -55,6 +55,7 @@ namespace TalveVex.Tests
                 Field<RoundedButton>(form, "NextButton").PerformClick();
                 Assert.Equal(1, Field<TabControl>(form, "tabControlMain").SelectedIndex);
                 Assert.True(Field<Panel>(form, "panelRow_4").Visible);
+                Assert.False(Field<Label>(form, "lblColumn_4").Visible); // parts column only with flange data
                 Assert.True(Field<RadioButton>(form, "radioButtonRow_1").Checked);
                 Assert.StartsWith("DAPS-", form.SelectedActuatorIdentCode);
                 Assert.Equal(form.SelectedActuatorIdentCode, Field<Label>(form, "labelR1_1").Text);
