@@ -30,25 +30,11 @@ namespace TalveVex
         }
 
         /// <summary>
-        /// Writes the valve, safety and reset torque points for 0° to 90° in 10° steps.
-        /// A normally open valve has its seat at 90°, so the profile is mirrored.
+        /// Writes the points from this valve type's profile.
         /// </summary>
         protected override void WritePoints()
         {
-            double[] valvePoints = new double[10];
-            double[] safetyPoints = new double[10];
-            double[] resetTorquePoints = new double[10];
-            int seat = this.IsNormallyClosed ? 0 : 9;
-            for (int i = 0; i < 10; i++)
-            {
-                valvePoints[i] = (this.IsNormallyClosed ? profile[i] : profile[9 - i]) * this.BreakAwayTorque;
-                safetyPoints[i] = valvePoints[i] * this.SafetyFactor;
-            }
-            // Reseating needs the safety torque raised by the reset factor; elsewhere no reset torque.
-            resetTorquePoints[seat] = safetyPoints[seat] * (1 + this.ResetTorqueFactor);
-            this.ValvePoints = valvePoints;
-            this.SafetyPoints = safetyPoints;
-            this.ResetTorquePoints = resetTorquePoints;
+            this.WritePoints(profile);
         }
     }
 }

@@ -327,5 +327,27 @@ namespace TalveVex {
 		/// </summary>
 		protected virtual void WritePoints() {
 		}
+
+		/// <summary>
+		/// Writes the valve, safety and reset torque points for 0° to 90° in 10° steps from the torque
+		/// profile of a valve type (fractions of the break away torque, seat at 0°).
+		/// A normally open valve has its seat at 90°, so the profile is mirrored.
+		/// </summary>
+		/// <param name="profile">Ten fractions of the break away torque, for 0°, 10° … 90°.</param>
+		protected void WritePoints(double[] profile) {
+			double[] valvePoints = new double[10];
+			double[] safetyPoints = new double[10];
+			double[] resetTorquePoints = new double[10];
+			int seat = this.IsNormallyClosed ? 0 : 9;
+			for (int i = 0; i < 10; i++) {
+				valvePoints[i] = (this.IsNormallyClosed ? profile[i] : profile[9 - i]) * this.BreakAwayTorque;
+				safetyPoints[i] = valvePoints[i] * this.SafetyFactor;
+			}
+			// Reseating needs the safety torque raised by the reset factor; elsewhere no reset torque.
+			resetTorquePoints[seat] = safetyPoints[seat] * (1 + this.ResetTorqueFactor);
+			this.ValvePoints = valvePoints;
+			this.SafetyPoints = safetyPoints;
+			this.ResetTorquePoints = resetTorquePoints;
+		}
 	}
 }
