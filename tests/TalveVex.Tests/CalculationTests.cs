@@ -7,24 +7,6 @@ namespace TalveVex.Tests
 {
     public class CalculationTests
     {
-        /// <summary>
-        /// Inputs of the main window as the calculation reads them: 5.5 bar, no catalogue valve.
-        /// </summary>
-        private class Inputs : IActiveApplicationData, IApplicationData
-        {
-            public float Pressure { get; set; } = 5.5f;
-            public string FlangeKey { get; set; }
-            public int WidthAcrossFlats { get; set; }
-            public bool HasAdditionalPart { get; set; }
-            public IList<Accessories> Accessories { get; } = new List<Accessories>();
-            public string SelectedActuatorIdentCode { get; set; }
-            public string SelectedZalleviaValve { get; set; } = string.Empty;
-            public double BreakawayTorque { get; set; } = 25;
-            public bool IsDoubleActing { get; set; }
-            public bool IsNormallyClosed { get; set; }
-            public bool IsBallValve { get; set; }
-        }
-
         private static readonly DataSource Tec = new DataSource(new Inputs(), new Inputs());
 
         private static SortedList<string, ResultCombination> Calculate(bool doubleActing, IValve valve, bool flanges)

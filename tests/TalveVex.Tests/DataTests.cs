@@ -3,6 +3,7 @@ using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 using Xunit;
+using static TalveVex.Tests.TestSupport;
 
 namespace TalveVex.Tests
 {
@@ -12,29 +13,6 @@ namespace TalveVex.Tests
     /// </summary>
     public class DataTests
     {
-        /// <summary>
-        /// The inputs DataSource reads while loading: 5.5 bar, 25 Nm.
-        /// </summary>
-        private class Inputs : IActiveApplicationData, IApplicationData
-        {
-            public float Pressure { get; set; } = 5.5f;
-            public string FlangeKey { get; set; }
-            public int WidthAcrossFlats { get; set; }
-            public bool HasAdditionalPart { get; set; }
-            public IList<Accessories> Accessories { get; } = new List<Accessories>();
-            public string SelectedActuatorIdentCode { get; set; }
-            public string SelectedZalleviaValve { get; set; } = string.Empty;
-            public double BreakawayTorque { get; set; } = 25;
-            public bool IsDoubleActing { get; set; }
-            public bool IsNormallyClosed { get; set; }
-            public bool IsBallValve { get; set; }
-        }
-
-        private static T Field<T>(object o, string name)
-        {
-            return (T)o.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(o);
-        }
-
         [Fact]
         public void DataFillsTheTypedTablesAndDataSourceBuildsItsDecoderLists()
         {

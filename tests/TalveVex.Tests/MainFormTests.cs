@@ -7,6 +7,7 @@ using System.Reflection;
 using System.Windows.Forms;
 using System.Windows.Forms.DataVisualization.Charting;
 using Xunit;
+using static TalveVex.Tests.TestSupport;
 using static TalveVex.Translation;
 
 // The main window tests switch the one Translation instance to another language and every test
@@ -21,11 +22,6 @@ namespace TalveVex.Tests
     /// </summary>
     public class MainFormTests
     {
-        private static T Field<T>(object o, string name)
-        {
-            return (T)o.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(o);
-        }
-
         /// <summary>Raises a control event (Click, MouseDown, ...) as a user action would.</summary>
         private static void Raise(Control control, string onEvent, EventArgs e)
         {
