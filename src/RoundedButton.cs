@@ -49,6 +49,13 @@ namespace TalveVex
             Region = Region.FromHrgn(CreateRoundRectRgn(4, 2, Width - 2, Height - 2, 4, 4));
         }
 
+        protected override void OnSizeChanged(EventArgs e)
+        {
+            base.OnSizeChanged(e);
+            // A new size needs a new region at once; a paint is not always coming first.
+            Redraw();
+        }
+
         protected override void OnPaint(PaintEventArgs pevent)
         {
             base.OnPaint(pevent);

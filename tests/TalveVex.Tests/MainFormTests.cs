@@ -212,6 +212,17 @@ namespace TalveVex.Tests
         }
 
         [Fact]
+        public void RoundedButtonClipsToItsNewSize()
+        {
+            using (var button = new RoundedButton())
+            using (Graphics g = button.CreateGraphics())
+            {
+                button.Size = new Size(100, 30);
+                Assert.Equal(new RectangleF(4, 2, 94, 26), button.Region.GetBounds(g));
+            }
+        }
+
+        [Fact]
         public void StateComboBoxRefusesADisabledItem()
         {
             var items = new List<FilterItem> { new FilterItem(null, "-", ""), new FilterItem("a", "A", "c"), new FilterItem("b", "B", "c") };
