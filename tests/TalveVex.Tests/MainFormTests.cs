@@ -196,6 +196,26 @@ namespace TalveVex.Tests
         }
 
         [Fact]
+        public void TheSavedPortalCodeStaysChosen()
+        {
+            string saved = Properties.Settings.Default.PortalCode;
+            Properties.Settings.Default.PortalCode = "us";
+            try
+            {
+                using (MainForm form = Open())
+                {
+                    Assert.Equal("us", form.PortalCode);
+                    var portals = Field<ToolStripMenuItem>(form, "unitsToolStripMenuItem1").DropDownItems.Cast<ToolStripMenuItem>();
+                    Assert.Equal(new[] { "us" }, portals.Where(i => i.Checked).Select(i => i.Text));
+                }
+            }
+            finally
+            {
+                Properties.Settings.Default.PortalCode = saved;
+            }
+        }
+
+        [Fact]
         public void UCUpDownHoldsAValueAboveItsMaximumAtTheMaximum()
         {
             using (var upDown = new UCUpDown())
