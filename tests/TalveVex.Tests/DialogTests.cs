@@ -169,5 +169,21 @@ namespace TalveVex.Tests
                 Assert.Equal("F07", main.FlangeKey);
             }
         }
+
+        [Fact]
+        public void AnOpenFilterBoxOffersTheOtherChoicesOfItsOwn()
+        {
+            using (var dialog = new SelectButterflyValve())
+            {
+                dialog.Show();
+                var types = Field<StateComboBox>(dialog, "MaterialComboBox");
+                var items = (List<FilterItem>)types.DataSource;
+                Field<ButterflyValveFilter>(dialog, "valveFilter").CurrentTypeOfValve = items[1];
+                // No valve has two types, so the other type is greyed while the box is shut.
+                Assert.False(items[2].IsEnabled);
+                typeof(ComboBox).GetMethod("OnDropDown", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(types, new object[] { EventArgs.Empty });
+                Assert.True(items[2].IsEnabled);
+            }
+        }
     }
 }
