@@ -24,6 +24,12 @@ namespace TalveVex
             this.DropDownStyle = ComboBoxStyle.DropDownList;
         }
 
+        /// <summary>
+        /// Raised when the chosen item changes, so that the dialogs' SelectedItem bindings
+        /// (DataSourceUpdateMode.OnPropertyChanged) pass the choice on at once.
+        /// </summary>
+        public event EventHandler SelectedItemChanged;
+
         protected override void OnDataSourceChanged(EventArgs e)
         {
             // The handler is removed first so that setting the same list again does not attach it
@@ -54,6 +60,11 @@ namespace TalveVex
             }
             this.lastIndex = this.SelectedIndex;
             base.OnSelectedIndexChanged(e);
+            // Nothing chosen (the binding itself clearing the box) is not passed back to the filter.
+            if (this.SelectedItemChanged != null && this.SelectedItem != null)
+            {
+                this.SelectedItemChanged(this, e);
+            }
         }
 
         protected override void OnDrawItem(DrawItemEventArgs e)

@@ -185,5 +185,21 @@ namespace TalveVex.Tests
                 Assert.True(items[2].IsEnabled);
             }
         }
+
+        [Fact]
+        public void ChoosingInAFilterBoxFiltersTheValveGrid()
+        {
+            using (var dialog = new SelectBallValve())
+            {
+                dialog.Show();
+                var grid = Field<DataGridView>(dialog, "ValvesDataGridView");
+                int all = grid.RowCount;
+                var materials = Field<StateComboBox>(dialog, "MaterialComboBox");
+                materials.SelectedIndex = 1;
+                string material = ((FilterItem)materials.SelectedItem).Value;
+                Assert.InRange(grid.RowCount, 1, all - 1);
+                Assert.All(grid.Rows.Cast<DataGridViewRow>(), r => Assert.Equal(material, r.Cells["HousingMaterial"].Value));
+            }
+        }
     }
 }
