@@ -16,8 +16,6 @@ namespace TalveVex
             // Registry cleanup runs before any UI is created. Any failure, including DeleteSubKey
             // throwing when the key has subkeys, is ignored so that startup continues.
             RemoveOldStuff();
-            // PDFsharp finds no system fonts without a resolver; set once, before the first XFont.
-            PdfSharp.Fonts.GlobalFontSettings.FontResolver = new PdfSharp.Snippets.Font.FailsafeFontResolver();
             Application.EnableVisualStyles();
             // This must be called before the first window is created, otherwise WinForms throws.
             Application.SetCompatibleTextRenderingDefault(false);
@@ -27,7 +25,19 @@ namespace TalveVex
             // The handler must be registered before MainForm is created, so that assemblies
             // requested later, such as PdfSharp, are resolved from the embedded copies.
             AppDomain.CurrentDomain.AssemblyResolve += Current_Domain_AssemblyRevolve;
+            SetFontResolver();
             Application.Run(new MainForm());
+        }
+
+        /// <summary>
+        /// PDFsharp finds no system fonts without a resolver; set once, before the first XFont. Kept
+        /// out of Main (and not inlined), so PdfSharp is loaded only after the handler above is
+        /// registered and can come from the embedded copy.
+        /// </summary>
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        private static void SetFontResolver()
+        {
+            PdfSharp.Fonts.GlobalFontSettings.FontResolver = new PdfSharp.Snippets.Font.FailsafeFontResolver();
         }
 
         private static System.Reflection.Assembly Current_Domain_AssemblyRevolve(Object sender, ResolveEventArgs e)
