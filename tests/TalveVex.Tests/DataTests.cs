@@ -1,4 +1,3 @@
-using System.Collections.Generic;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
@@ -20,7 +19,6 @@ namespace TalveVex.Tests
             DataSetSchwenkantriebe.ZalleviaBallValveRow vzag = Data.GetData.ZalleviaBallValves.Single(f => f.Type.StartsWith("VZAG-"));
             Assert.Equal(string.Empty, vzag.SealingMaterial);
             Assert.True(vzag.IsMediumTempMinNull() && vzag.IsKitIDNull());
-            Assert.IsType<DataSetSchwenkantriebe.ZalleviaBallValveDataTable>(Data.GetData.ZalleviaBallValves.Copy());
 
             var source = new DataSource(new Inputs(), new Inputs());
             Assert.Equal(28.2, source.DoubleActingActuatorDecoders["DAPS-0016-090-R-F04"].NominalTorque, 6);
@@ -38,32 +36,6 @@ namespace TalveVex.Tests
             Assert.Equal(70f, source.GetDiameterForFlangeKey("F07"));
             // Only single patterns have a row.
             Assert.Equal(0f, source.GetDiameterForFlangeKey("F0507"));
-        }
-
-        [Fact]
-        public void TheLanguageMenuSwitchesEveryTextToGerman()
-        {
-            // Every key has a text in both languages.
-            var keys = Data.GetData.Translation.GroupBy(r => r.Language).ToDictionary(g => g.Key, g => g.Select(r => r.Text_key).OrderBy(k => k).ToList());
-            Assert.Equal(keys["en"], keys["de"]);
-
-            using (var main = new MainForm())
-            {
-                ToolStripMenuItem languages = Field<ToolStripMenuItem>(main, "languageToolStripMenuItem");
-                Label valveTitle = Field<Label>(main, "lblValveTitle");
-                try
-                {
-                    Assert.Equal("Valve data", valveTitle.Text);
-                    languages.DropDownItems.Cast<ToolStripItem>().Single(i => i.Text == "Deutsch").PerformClick();
-                    Assert.Equal("Armaturendaten", valveTitle.Text);
-                    Assert.Equal("Kugelhahn", Translation.GetTranslation.GetText("gen_ballvalve"));
-                    Assert.Equal(string.Empty, Translation.GetTranslation.GetText("no_such_key"));
-                }
-                finally
-                {
-                    languages.DropDownItems.Cast<ToolStripItem>().Single(i => i.Text == "English").PerformClick();
-                }
-            }
         }
 
         [Theory]

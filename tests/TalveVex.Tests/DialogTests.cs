@@ -76,19 +76,19 @@ namespace TalveVex.Tests
             }
         }
 
-        [Theory]
-        [InlineData("rbtnCombination", true)]
-        [InlineData("rbtnSeparately", false)]
-        public void ActuatorCombinationTellsWhichWayToOrder(string choice, bool isCombination)
+        [Fact]
+        public void ActuatorCombinationTellsWhichWayToOrder()
         {
             using (var dialog = new ActuatorCombination())
             {
+                // The combination is offered first; the user switches to valve and drive separately.
+                Assert.True(dialog.IsCombinationChoosen);
                 Assert.Equal(DialogResult.OK, Answer(dialog, () =>
                 {
-                    Find<RadioButton>(dialog, choice).Checked = true;
+                    Find<RadioButton>(dialog, "rbtnSeparately").Checked = true;
                     Find<Button>(dialog, "OkButton").PerformClick();
                 }));
-                Assert.Equal(isCombination, dialog.IsCombinationChoosen);
+                Assert.False(dialog.IsCombinationChoosen);
             }
         }
 

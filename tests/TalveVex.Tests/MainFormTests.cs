@@ -177,9 +177,15 @@ namespace TalveVex.Tests
             string language = form.Language;
             try
             {
+                // Every key has a text in both languages.
+                var keys = Data.GetData.Translation.GroupBy(r => r.Language).ToDictionary(g => g.Key, g => g.Select(r => r.Text_key).OrderBy(k => k).ToList());
+                Assert.Equal(keys["en"], keys["de"]);
+
                 var languages = Field<ToolStripMenuItem>(form, "languageToolStripMenuItem").DropDownItems.Cast<ToolStripItem>();
                 languages.First(i => (string)i.Tag == "de").PerformClick();
                 Assert.Equal("de", GetTranslation.Language);
+                Assert.Equal("Armaturendaten", Field<Label>(form, "lblValveTitle").Text);
+                Assert.Equal(string.Empty, GetTranslation.GetText("no_such_key"));
                 Assert.Equal(GetTranslation.GetText("Menu_file"), Field<ToolStripMenuItem>(form, "fileToolStripMenuItem1").Text);
                 Assert.Equal(GetTranslation.GetText("gen_button_next"), Field<RoundedButton>(form, "NextButton").Text);
                 Assert.Equal(GetTranslation.GetText("actuator_type_code"), Field<Label>(form, "lblColumn_1").Text);
