@@ -1,4 +1,3 @@
-using System;
 using System.Windows.Forms;
 using System.Drawing;
 
@@ -11,7 +10,6 @@ namespace TalveVex
     public class ColoredBorderLabel : Label
     {
         private Color borderColor = ZalleviaColor.Canul;
-        private Int32 borderWidth = 1;
 
         public ColoredBorderLabel()
         {
@@ -31,25 +29,12 @@ namespace TalveVex
             }
         }
 
-        public Int32 BorderWidth
-        {
-            get { return borderWidth; }
-            set
-            {
-                if (borderWidth != value)
-                {
-                    borderWidth = value;
-                    this.Refresh();
-                }
-            }
-        }
-
         protected override void OnPaint(PaintEventArgs e)
         {
             base.OnPaint(e);
 
-            using (SolidBrush backBrush = new SolidBrush(BorderColor))
-            using (Pen backPen = new Pen(backBrush, BorderWidth + 1))
+            // 2 pixels wide, as ColoredBorderPanel at its border width of 1.
+            using (Pen backPen = new Pen(BorderColor, 2))
             {
                 e.Graphics.DrawRectangle(backPen, this.ClientRectangle);
             }

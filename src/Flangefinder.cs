@@ -20,7 +20,7 @@ namespace TalveVex
             this.pbDiameter.Image = Properties.Resources.lblDiameter1;
             this.pbFlangeCode.Image = Properties.Resources.lblFlange;
 
-            // Starts with the diameter of the flange code the main window has.
+            // Starts with the diameter of the main window's flange code; TextChanged looks it up.
             float diameter = technicalData.GetDiameterForFlangeKey(appDataActive.FlangeKey);
             if (diameter > 0)
             {
@@ -42,7 +42,6 @@ namespace TalveVex
             this.lblResultTitle.Text = tl.GetText("flangefinder_result");
             this.OkButton.Text = tl.GetText("gen_button_ok");
             this.CancelDialogButton.Text = tl.GetText("gen_button_cancel");
-            this.FindFlange();
         }
 
         private void txtDiameter_TextChanged(object sender, EventArgs e)

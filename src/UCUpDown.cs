@@ -12,7 +12,6 @@ namespace TalveVex
     {
         private NumericUpDown numValue;
         private Label lblUnit;
-        private bool isUnitLabelVisible = true;
 
         public UCUpDown()
         {
@@ -39,12 +38,8 @@ namespace TalveVex
 
         public bool IsUnitLabelVisible
         {
-            get { return isUnitLabelVisible; }
-            set
-            {
-                isUnitLabelVisible = value;
-                lblUnit.Visible = value;
-            }
+            get { return lblUnit.Visible; }
+            set { lblUnit.Visible = value; }
         }
 
         private void numValue_ValueChanged(object sender, EventArgs e)

@@ -8,37 +8,31 @@ using System.Linq;
 
 namespace System.Windows.Forms.DataVisualization.Charting
 {
-    /// <summary>Chart types; only lines and splines are drawn.</summary>
-    public enum SeriesChartType { Line = 3, Spline = 4 }
+    /// <summary>Chart types; every series is drawn as a spline.</summary>
+    public enum SeriesChartType { Spline }
 
     /// <summary>Line styles of a series.</summary>
-    public enum ChartDashStyle { NotSet, Dash, DashDot, DashDotDot, Dot, Solid }
+    public enum ChartDashStyle { Solid, Dash, Dot }
 
-    /// <summary>Orientation of an axis title.</summary>
-    public enum TextOrientation { Auto, Horizontal, Rotated90, Rotated270, Stacked }
+    /// <summary>Orientation of an axis title; the Y title is always turned, the X title never.</summary>
+    public enum TextOrientation { Horizontal, Rotated270 }
 
     /// <summary>What <see cref="Chart.HitTest"/> found.</summary>
-    public enum ChartElementType { Nothing = 0, PlottingArea = 2, DataPoint = 16, LegendArea = 18, LegendItem = 21 }
+    public enum ChartElementType { Nothing, LegendItem }
 
-    /// <summary>Image formats of <see cref="Chart.SaveImage"/>.</summary>
-    public enum ChartImageFormat { Jpeg, Png, Bmp, Tiff, Gif }
+    /// <summary>Image format of <see cref="Chart.SaveImage"/>.</summary>
+    public enum ChartImageFormat { Png }
 
-    /// <summary>Named element of a chart; changes repaint the chart it belongs to.</summary>
+    /// <summary>Named element of a chart; knows the chart it was added to, to repaint it.</summary>
     public abstract class ChartNamedElement
     {
-        private string name = string.Empty;
-
         internal Chart Chart;
 
         protected ChartNamedElement() { }
 
-        protected ChartNamedElement(string name) { this.name = name; }
+        protected ChartNamedElement(string name) { Name = name; }
 
-        public string Name
-        {
-            get { return name; }
-            set { name = value; Invalidate(); }
-        }
+        public string Name { get; set; }
 
         internal void Invalidate()
         {
@@ -47,7 +41,7 @@ namespace System.Windows.Forms.DataVisualization.Charting
         }
     }
 
-    /// <summary>Collection of chart elements, also reachable by name; every change repaints the chart.</summary>
+    /// <summary>Collection of chart elements, also reachable by name; Add and Clear repaint the chart.</summary>
     public class ChartNamedElementCollection<T> : Collection<T> where T : ChartNamedElement
     {
         private readonly Chart chart;
@@ -67,19 +61,6 @@ namespace System.Windows.Forms.DataVisualization.Charting
             chart.Invalidate();
         }
 
-        protected override void SetItem(int index, T item)
-        {
-            item.Chart = chart;
-            base.SetItem(index, item);
-            chart.Invalidate();
-        }
-
-        protected override void RemoveItem(int index)
-        {
-            base.RemoveItem(index);
-            chart.Invalidate();
-        }
-
         protected override void ClearItems()
         {
             base.ClearItems();
@@ -90,9 +71,7 @@ namespace System.Windows.Forms.DataVisualization.Charting
     /// <summary>Plot area with its two axes.</summary>
     public class ChartArea : ChartNamedElement
     {
-        public ChartArea() : this(string.Empty) { }
-
-        public ChartArea(string name) : base(name)
+        public ChartArea()
         {
             AxisX = new Axis(this);
             AxisY = new Axis(this);
@@ -107,30 +86,30 @@ namespace System.Windows.Forms.DataVisualization.Charting
     public class Axis
     {
         private readonly ChartArea area;
-        private string title = string.Empty;
-        private Font titleFont = new Font("Microsoft Sans Serif", 8F);
-        private StringAlignment titleAlignment = StringAlignment.Center;
-        private TextOrientation textOrientation;
-        private double maximum = double.NaN;
-        private double minimum = double.NaN;
+        private string title;
 
         internal Axis(ChartArea area) { this.area = area; }
 
+        /// <summary>
+        /// Repaints the chart. The other properties need not: the callers set them before the
+        /// title or together with new series, which repaint.
+        /// </summary>
         public string Title { get { return title; } set { title = value; area.Invalidate(); } }
 
-        public Font TitleFont { get { return titleFont; } set { titleFont = value; area.Invalidate(); } }
+        public Font TitleFont { get; set; }
 
-        public StringAlignment TitleAlignment { get { return titleAlignment; } set { titleAlignment = value; area.Invalidate(); } }
+        public StringAlignment TitleAlignment { get; set; }
 
-        public TextOrientation TextOrientation { get { return textOrientation; } set { textOrientation = value; area.Invalidate(); } }
+        /// <summary>Kept only.</summary>
+        public TextOrientation TextOrientation { get; set; }
 
-        public double Maximum { get { return maximum; } set { maximum = value; area.Invalidate(); } }
+        public double Maximum { get; set; } = double.NaN;
 
-        public double Minimum { get { return minimum; } set { minimum = value; area.Invalidate(); } }
+        public double Minimum { get; set; } = double.NaN;
 
         public Grid MajorGrid { get; } = new Grid();
 
-        public TickMark MajorTickMark { get; } = new TickMark { Enabled = true };
+        public TickMark MajorTickMark { get; } = new TickMark();
 
         public TickMark MinorTickMark { get; } = new TickMark();
     }
@@ -143,22 +122,22 @@ namespace System.Windows.Forms.DataVisualization.Charting
         public double Interval { get; set; } = double.NaN;
     }
 
-    /// <summary>Tick marks of an axis; Interval NaN or 0 uses the label step (a fifth of it for minor ticks).</summary>
+    /// <summary>
+    /// Tick marks of an axis: major ticks are drawn every Interval (NaN or 0: the label step),
+    /// minor ticks never, so Enabled and LineWidth are kept only.
+    /// </summary>
     public class TickMark
     {
         public bool Enabled { get; set; }
 
         public double Interval { get; set; } = double.NaN;
 
-        public int LineWidth { get; set; } = 1;
+        public int LineWidth { get; set; }
     }
 
-    /// <summary>The legend; its entries are the series shown in the legend.</summary>
+    /// <summary>The legend; its entries are all series.</summary>
     public class Legend : ChartNamedElement
     {
-        public Legend() { }
-
-        public Legend(string name) : base(name) { }
     }
 
     /// <summary>A legend entry as <see cref="Chart.HitTest"/> returns it; Name is the series' name.</summary>
@@ -184,58 +163,44 @@ namespace System.Windows.Forms.DataVisualization.Charting
             YValues = new[] { y };
         }
 
-        public double XValue { get; set; }
+        public double XValue { get; }
 
-        public double[] YValues { get; set; }
+        public double[] YValues { get; }
     }
 
-    /// <summary>Points of a series.</summary>
+    /// <summary>Points of a series; the callers fill a series before adding it to the chart.</summary>
     public class DataPointCollection : Collection<DataPoint>
     {
-        private readonly Series series;
-
-        internal DataPointCollection(Series series) { this.series = series; }
-
-        /// <summary>Adds a point and returns its index.</summary>
-        public int AddXY(double xValue, double yValue)
+        public void AddXY(double xValue, double yValue)
         {
             Add(new DataPoint(xValue, yValue));
-            series.Invalidate();
-            return Count - 1;
         }
     }
 
-    /// <summary>A curve of the chart, drawn as a line through its points.</summary>
+    /// <summary>A curve of the chart, drawn as a spline through its points.</summary>
     public class Series : ChartNamedElement
     {
-        private SeriesChartType chartType = SeriesChartType.Line;
-        private int borderWidth = 1;
-        private ChartDashStyle borderDashStyle = ChartDashStyle.Solid;
-        private Color color = Color.Empty;
-        private bool isVisibleInLegend = true;
+        private Color color;
 
-        public Series() : this(string.Empty) { }
+        public Series(string name) : base(name) { }
 
-        public Series(string name) : base(name)
-        {
-            Points = new DataPointCollection(this);
-        }
+        public DataPointCollection Points { get; } = new DataPointCollection();
 
-        public DataPointCollection Points { get; }
+        /// <summary>Kept only.</summary>
+        public SeriesChartType ChartType { get; set; }
 
-        public SeriesChartType ChartType { get { return chartType; } set { chartType = value; Invalidate(); } }
+        public int BorderWidth { get; set; }
 
-        public int BorderWidth { get { return borderWidth; } set { borderWidth = value; Invalidate(); } }
+        public ChartDashStyle BorderDashStyle { get; set; }
 
-        public ChartDashStyle BorderDashStyle { get { return borderDashStyle; } set { borderDashStyle = value; Invalidate(); } }
-
-        /// <summary>Line colour; a transparent series is not drawn but keeps its legend entry.</summary>
+        /// <summary>Line colour; a transparent series is not drawn but keeps its legend entry. Repaints the chart.</summary>
         public Color Color { get { return color; } set { color = value; Invalidate(); } }
 
-        public bool IsVisibleInLegend { get { return isVisibleInLegend; } set { isVisibleInLegend = value; Invalidate(); } }
+        /// <summary>Kept only; every series is in the legend.</summary>
+        public bool IsVisibleInLegend { get; set; }
 
         /// <summary>Kept only; no tool tip is shown.</summary>
-        public string LegendToolTip { get; set; } = string.Empty;
+        public string LegendToolTip { get; set; }
 
         public object Tag { get; set; }
     }
