@@ -563,10 +563,13 @@ namespace TalveVex
                         {
                             AdditionalPartsDecoder valveAntrBauTDec = FindReducingSleeve(tecDataTmp.AdditionalPartDecoders, bridge.Additional_part.WrenchSizeValve, valvet.WidthAcrossFlats, ref bridgeIsCombi);
                             // A catalog bridge combined with a catalog sleeve (typekey 5). Part
-                            // number and type code are then set to "-" on both decoders.
+                            // number and type code are then set to "-" on copies of both decoders,
+                            // so the catalogue's own parts stay unchanged.
                             if (valveAntrBauTDec.IsInCatalog && !bridgeIsCombi)//we found a reducing sleeve that fits into our wrench sizes from valve to bridge.
                             {
                                 typekey = 5;
+                                bridge = new AdditionalPartsDecoder(bridge.TypeCode, bridge.PartNumber, bridge.PictureKey, bridge.Price_factor);
+                                valveAntrBauTDec = new AdditionalPartsDecoder(valveAntrBauTDec.TypeCode, valveAntrBauTDec.PartNumber, valveAntrBauTDec.PictureKey, valveAntrBauTDec.Price_factor);
                                 listOfRequiredAdditionalParts.Add(bridge);
                                 listOfRequiredAdditionalParts.Add(valveAntrBauTDec);
                                 valveAntrBauTDec.PartNumber = "-";
@@ -577,10 +580,10 @@ namespace TalveVex
                             else//we didnt find a reducing sleeve, so we need to check if there is another bridge which fits.
                             {
                                 // No sleeve fits behind the catalog bridge. A generated bridge is
-                                // built from the catalog bridge's flanges and the wrench sizes of
-                                // the sleeve that was found or generated.
+                                // built from the catalog bridge's flanges, from the drive's wrench
+                                // size to the valve's.
                                 typekey = 7; //if we arrive here, we cant sort the actuator into list --> will not be selected --> then atleast one result must fit on first tab
-                                MountingKit bridgeWeh = new MountingKit((bridge.Additional_part as MountingKit).FlangeKeyLarge, (bridge.Additional_part as MountingKit).FlangeKeySmall, valveAntrBauTDec.Additional_part.WrenchSizeActuator, valveAntrBauTDec.Additional_part.WrenchSizeValve);
+                                MountingKit bridgeWeh = new MountingKit((bridge.Additional_part as MountingKit).FlangeKeyLarge, (bridge.Additional_part as MountingKit).FlangeKeySmall, antrDec.WrenchSize, valveAntrBauTDec.Additional_part.WrenchSizeValve);
                                 listOfRequiredAdditionalParts.Add(new AdditionalPartsDecoder(((AdditionalPart)bridgeWeh), "gen_bridge"));
                             }
                         }
@@ -624,15 +627,15 @@ namespace TalveVex
                     //test flanges
                     if ((largeFlange.IsCombinationCompatible(actuatorFl) && smallFlange.IsCombinationCompatible(valveFl)) || (smallFlange.IsCombinationCompatible(actuatorFl) && largeFlange.IsCombinationCompatible(valveFl)))//if flanges can be combined
                     {
-                        // An exact wrench size match is returned at once. A bridge with a larger
-                        // valve side wrench size is also taken at once and marked combi, so the
-                        // first such entry in key order wins.
+                        // An exact wrench size match is returned at once. A bridge whose drive end
+                        // fits and whose valve side wrench size is larger is also taken at once and
+                        // marked combi, so the first such entry in key order wins.
                         if (valvet.WidthAcrossFlats == elem.Value.Additional_part.WrenchSizeValve && antrDecT.WrenchSize == elem.Value.Additional_part.WrenchSizeActuator)
                         {
                             done = true; //everything fits, perfection
                             return elem.Value;
                         }
-                        else if (elem.Value.Additional_part.WrenchSizeValve > valvet.WidthAcrossFlats)
+                        else if (elem.Value.Additional_part.WrenchSizeValve > valvet.WidthAcrossFlats && antrDecT.WrenchSize == elem.Value.Additional_part.WrenchSizeActuator)
                         {
                             combi = true; //we need a reducing sleeve and a bridge
                             done = true;

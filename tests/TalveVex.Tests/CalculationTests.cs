@@ -12,7 +12,7 @@ namespace TalveVex.Tests
         private static SortedList<string, ResultCombination> Calculate(bool doubleActing, IValve valve, bool flanges)
         {
             var manager = new ActuatorManager(Tec);
-            manager.CreateActuatorListString(Tec, doubleActing, 5.5f, valve);
+            manager.CreateActuatorListString(Tec, doubleActing, 6f, valve);
             manager.SeekForAdditionalParts(Tec, doubleActing, new Inputs { HasAdditionalPart = flanges }, valve);
             return manager.ResultListWithAdditionalParts;
         }
@@ -88,6 +88,34 @@ namespace TalveVex.Tests
             ResultCombination result = Calculate(true, new BallValve(true, 1, 1.1f, 0f, valveFlange, valveWidth), true)["DAPS-0032-090-R-F05"];
             Assert.Equal(expectedKey, result.TranslationKey);
             Assert.Equal(fromCatalogue, result.IsInCatalogue && result.HasAdditionalParts);
+        }
+
+        [Fact]
+        public void BridgeAndSleeveAreMarkedOnTheResultOnly()
+        {
+            // The catalogue bridge F05 SW 14 > F03 SW 11 with the sleeve SW 11 > 9.
+            ResultCombination result = Calculate(true, new BallValve(true, 1, 1.1f, 0f, "F03", 9), true)["DAPS-0032-090-R-F05"];
+            Assert.Equal("ResCombBridgeAndBush", result.TranslationKey);
+            Assert.Equal(new[] { "-", "-" }, result.Parts.Select(p => p.PartNumber));
+            // The same catalogue bridge alone still fits a SW 11 valve afterwards.
+            FlangeDataDecideTheAdditionalParts("F03", 11, "ResCombBridge", true);
+        }
+
+        [Fact]
+        public void ACatalogueBridgeIsTakenOnlyWhereItsDriveEndFits()
+        {
+            // DFPD-120 has SW 17: the catalogue bridge F05 SW 14 > F03 SW 11 cannot take it.
+            ResultCombination result = Calculate(true, new BallValve(true, 100, 1.1f, 0f, "F03", 9), true)["DFPD-120-RP-90-RD-F0507"];
+            Assert.Equal("ResCombBridgeOnlyZallevia", result.TranslationKey);
+            Assert.Equal(17, result.Parts.Single().Additional_part.WrenchSizeActuator);
+        }
+
+        [Fact]
+        public void AMadeUpBridgeGoesFromTheDriveToTheValve()
+        {
+            // DAPS-0060 (F07, SW 17) on F05 SW 9: the catalogue bridge F07 SW 17 > F05 SW 14 has no sleeve to SW 9.
+            AdditionalPart bridge = Calculate(false, new BallValve(true, 30, 1.1f, 0f, "F05", 9), true)["DAPS-0060-090-RS2-F07"].Parts.Single().Additional_part;
+            Assert.Equal(new[] { 17, 9 }, new[] { bridge.WrenchSizeActuator, bridge.WrenchSizeValve });
         }
     }
 }
