@@ -720,9 +720,9 @@ namespace TalveVex
             //Wähle den default Antriebsdruck aus, dessen Wert im Comboboxitem.Value knapp oberhalb von 5.5 bar liegt. Ergo 6 bar
             foreach (ComboBoxItem item in comboBoxPressure.Items)
             {
-                // The default pressure is the item whose value is exactly 5.5; if none matches,
+                // The default pressure is the first item whose value is above 5.5; if none matches,
                 // the previous selection stays.
-                if (Convert.ToSingle(item.Value) == 5.5f)
+                if (Convert.ToSingle(item.Value) > 5.5f)
                 {
                     comboBoxPressure.SelectedItem = item;
                     break;

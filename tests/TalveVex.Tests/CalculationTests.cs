@@ -27,7 +27,7 @@ namespace TalveVex.Tests
                 .GroupBy(k => k.Substring(0, 4)).OrderBy(g => g.Key)
                 .Select(g => g.Min(k => int.Parse(Tec.DoubleActingActuatorDecoders[k].SizeKey))).ToArray();
             Assert.Equal(new[] { 8, 20 }, Smallest(12));
-            Assert.Equal(new[] { 32, 80 }, Smallest(40));
+            Assert.Equal(new[] { 32, 40 }, Smallest(40));
 
             // DAPS-0016 spring 2 gives 11.6 Nm at the seat: enough for 11 Nm safety torque, not for 30 % more.
             Assert.Contains("DAPS-0016-090-RS2-F04", Calculate(false, new BallValve(true, 10, 1.1f, 0f, "F04", 11), false).Keys);

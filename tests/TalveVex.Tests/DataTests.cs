@@ -21,7 +21,7 @@ namespace TalveVex.Tests
             Assert.True(vzag.IsMediumTempMinNull() && vzag.IsKitIDNull());
 
             var source = new DataSource(new Inputs(), new Inputs());
-            Assert.Equal(28.2, source.DoubleActingActuatorDecoders["DAPS-0016-090-R-F04"].NominalTorque, 6);
+            Assert.Equal(30.7, source.DoubleActingActuatorDecoders["DAPS-0016-090-R-F04"].NominalTorque, 6);
             Assert.Equal("60", source.SingleActingActuatorDecoders["DFPD-120-RP-90-RS60-F0507"].SpringSize);
             Assert.Equal("DAPS-0016-090-R", source.ValveCombinations["VZBA-15-GGG-63-T-22-F04-PD16-R-90"].Actuator);
             Assert.IsType<ReducingSleeve>(source.AdditionalPartDecoders["DARQ-R-1-S14-S11"].Additional_part);

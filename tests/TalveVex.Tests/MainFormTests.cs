@@ -44,7 +44,7 @@ namespace TalveVex.Tests
                 Assert.Equal(0, Field<TabControl>(form, "tabControlMain").SelectedIndex);
                 Assert.True(form.IsBallValve && form.IsDoubleActing && form.IsNormallyClosed);
                 Assert.Equal(25, form.BreakawayTorque);
-                Assert.Equal(5.5f, form.Pressure);
+                Assert.Equal(6f, form.Pressure);
                 Assert.Equal("F03", form.FlangeKey);
                 Assert.Equal(9, form.WidthAcrossFlats);
 
@@ -56,6 +56,10 @@ namespace TalveVex.Tests
                 Assert.StartsWith("DAPS-", form.SelectedActuatorIdentCode);
                 Assert.Equal(form.SelectedActuatorIdentCode, Field<Label>(form, "labelR1_1").Text);
                 Assert.Equal(3, Field<Chart>(form, "chartResult").Series.Count);
+
+                // At 6 bar the spring code is 60, so single acting offers a DFPD drive too.
+                Raise(Field<ColoredBorderPanel>(form, "borderPanel_singleAct"), "OnClick", EventArgs.Empty);
+                Assert.Contains(Field<ActuatorManager>(form, "actuatorManager").ResultListWithAdditionalParts.Keys, k => k.StartsWith("DFPD-"));
             }
         }
 

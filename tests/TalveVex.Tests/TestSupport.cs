@@ -4,12 +4,12 @@ using System.Reflection;
 namespace TalveVex.Tests
 {
     /// <summary>
-    /// Inputs of the main window as DataSource and the calculation read them: 5.5 bar, 25 Nm, no
+    /// Inputs of the main window as DataSource and the calculation read them: 6 bar, 25 Nm, no
     /// catalogue valve.
     /// </summary>
     internal class Inputs : IActiveApplicationData, IApplicationData
     {
-        public float Pressure { get; set; } = 5.5f;
+        public float Pressure { get; set; } = 6f;
         public string FlangeKey { get; set; }
         public int WidthAcrossFlats { get; set; }
         public bool HasAdditionalPart { get; set; }
