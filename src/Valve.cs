@@ -331,20 +331,23 @@ namespace TalveVex {
 		/// <summary>
 		/// Writes the valve, safety and reset torque points for 0° to 90° in 10° steps from the torque
 		/// profile of a valve type (fractions of the break away torque, seat at 0°).
-		/// A normally open valve has its seat at 90°, so the profile is mirrored.
+		/// A normally open valve has its seat at 90°, so the profile is mirrored. The reset torque is
+		/// non-zero at the seat and the point next to it only.
 		/// </summary>
 		/// <param name="profile">Ten fractions of the break away torque, for 0°, 10° … 90°.</param>
 		protected void WritePoints(double[] profile) {
 			double[] valvePoints = new double[10];
 			double[] safetyPoints = new double[10];
 			double[] resetTorquePoints = new double[10];
-			int seat = this.IsNormallyClosed ? 0 : 9;
 			for (int i = 0; i < 10; i++) {
 				valvePoints[i] = (this.IsNormallyClosed ? profile[i] : profile[9 - i]) * this.BreakAwayTorque;
 				safetyPoints[i] = valvePoints[i] * this.SafetyFactor;
 			}
-			// Reseating needs the safety torque raised by the reset factor; elsewhere no reset torque.
-			resetTorquePoints[seat] = safetyPoints[seat] * (1 + this.ResetTorqueFactor);
+			// Reseating needs the safety torque raised by the reset factor at the seat and the point
+			// next to it, so the chart can draw it; elsewhere no reset torque.
+			foreach (int i in this.IsNormallyClosed ? new[] { 0, 1 } : new[] { 8, 9 }) {
+				resetTorquePoints[i] = safetyPoints[i] * (1 + this.ResetTorqueFactor);
+			}
 			this.ValvePoints = valvePoints;
 			this.SafetyPoints = safetyPoints;
 			this.ResetTorquePoints = resetTorquePoints;

@@ -44,16 +44,16 @@ namespace TalveVex.Tests
             var ball = new BallValve(true, 10, 1.5f, 0.25f, "F05", 14);
             Assert.Equal(new[] { 10, 6, 4.5, 4, 4, 4, 4, 4.5, 5, 6 }, Rounded(ball.ValvePoints));
             Assert.Equal(new[] { 15, 9, 6.75, 6, 6, 6, 6, 6.75, 7.5, 9 }, Rounded(ball.SafetyPoints));
-            Assert.Equal(new double[] { 18.75, 0, 0, 0, 0, 0, 0, 0, 0, 0 }, Rounded(ball.ResetTorquePoints));
+            Assert.Equal(new double[] { 18.75, 11.25, 0, 0, 0, 0, 0, 0, 0, 0 }, Rounded(ball.ResetTorquePoints));
 
             var butterfly = new ButterflyValve(false, 10, 1.5f, 0.25f, "F05", 14);
             Assert.Equal(new[] { 5, 6.5, 7, 6, 5, 4.5, 4.5, 5.5, 7.5, 10 }, Rounded(butterfly.ValvePoints));
-            Assert.Equal(new double[] { 0, 0, 0, 0, 0, 0, 0, 0, 0, 18.75 }, Rounded(butterfly.ResetTorquePoints));
+            Assert.Equal(new double[] { 0, 0, 0, 0, 0, 0, 0, 0, 14.0625, 18.75 }, Rounded(butterfly.ResetTorquePoints));
 
             // Changing the normal position moves the seat back to 0°.
             butterfly.IsNormallyClosed = true;
             Assert.Equal(new[] { 10, 7.5, 5.5, 4.5, 4.5, 5, 6, 7, 6.5, 5 }, Rounded(butterfly.ValvePoints));
-            Assert.Equal(new double[] { 18.75, 0, 0, 0, 0, 0, 0, 0, 0, 0 }, Rounded(butterfly.ResetTorquePoints));
+            Assert.Equal(new double[] { 18.75, 14.0625, 0, 0, 0, 0, 0, 0, 0, 0 }, Rounded(butterfly.ResetTorquePoints));
         }
 
         [Fact]
