@@ -495,14 +495,7 @@ namespace TalveVex
                     comboBoxSW.SelectedItem = foundRow.WidthAcrossFlat;
                     if (foundRow.NominalPressure != null)
                     {
-                        string text = GetTranslation.GetText("nominalpressure") + " " + foundRow.NominalPressure;
-                        if (!foundRow.IsMediumTempMinNull() && !foundRow.IsMediumTempMaxNull())
-                        {
-                            // The mediumTemperature text is formatted with the minimum as {0} and
-                            // the maximum as {1}; both are shown only when both are present.
-                            text += "\n" + string.Format(GetTranslation.GetText("mediumTemperature"), foundRow.MediumTempMin, foundRow.MediumTempMax);
-                        }
-                        lblHintNomPressure.Text = text;
+                        lblHintNomPressure.Text = NominalPressureHint(foundRow);
                         lblHintNomPressure.Visible = true;
                     }
                     else
@@ -529,6 +522,20 @@ namespace TalveVex
             }
             // This runs in both branches, so unticking the box also resets the valve info.
             AddBallValveInfo();
+        }
+
+        /// <summary>
+        /// The hint of a catalogue valve row in the current language: its nominal pressure and,
+        /// where both are present, its medium temperature from the minimum {0} to the maximum {1}.
+        /// </summary>
+        private static string NominalPressureHint(DataRow row)
+        {
+            string text = GetTranslation.GetText("nominalpressure") + " " + row["NominalPressure"];
+            if (!row.IsNull("MediumTempMin") && !row.IsNull("MediumTempMax"))
+            {
+                text += "\n" + string.Format(GetTranslation.GetText("mediumTemperature"), row["MediumTempMin"], row["MediumTempMax"]);
+            }
+            return text;
         }
 
         private void AddBallValveInfo()
@@ -613,12 +620,7 @@ namespace TalveVex
                     if (foundRow.ConnectionStandard != null)
                     {
 
-                        string text = GetTranslation.GetText("nominalpressure") + " " + foundRow.NominalPressure;
-                        if (!foundRow.IsMediumTempMinNull() && !foundRow.IsMediumTempMaxNull())
-                        {
-                            text += "\n" + string.Format(GetTranslation.GetText("mediumTemperature"), foundRow.MediumTempMin, foundRow.MediumTempMax);
-                        }
-                        lblHintNomPressure.Text = text;
+                        lblHintNomPressure.Text = NominalPressureHint(foundRow);
                         lblHintNomPressure.Visible = true;
                     }
                     else

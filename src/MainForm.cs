@@ -828,13 +828,10 @@ namespace TalveVex
 			this.unitsToolStripMenuItem1.Text = tl.GetText("Menu_program_portal");
 			this.helpToolStripMenuItem1.Text = tl.GetText("Menu_help");
 			this.conditionsToolStripMenuItem1.Text = tl.GetText("Menu_help_conditions");
-			if (this.lblHintNomPressure.Visible)
+			if (this.lblHintNomPressure.Visible && this.SelectedZalleviaValve != string.Empty)
 			{
-				// Keeps the last four characters of the current label text, which hold the
-				// pressure value, and replaces the prefix with the translated title. This requires
-				// the text to be at least four characters long.
-				string s = string.Format("{0} {1}", tl.GetText("valve_zallevia_nenndruck_title"), this.lblHintNomPressure.Text.Substring(this.lblHintNomPressure.Text.Length - 4));
-				this.lblHintNomPressure.Text = s;
+				// Rebuilt in the new language from the selected catalogue valve, as its selection writes it.
+				this.lblHintNomPressure.Text = NominalPressureHint(this.rbtnBall.Checked ? (System.Data.DataRow)Data.GetData.ZalleviaBallValves.First(f => f.Type == this.SelectedZalleviaValve) : Data.GetData.ZalleviaButterflyValve.First(f => f.Type == this.SelectedZalleviaValve));
 			}
 			this.lblBalkenActuatorText.Text = tl.GetText("balken_actuator_selection");
 			this.lblBalkenValveText.Text = tl.GetText("balken_ventil");

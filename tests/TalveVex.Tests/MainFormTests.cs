@@ -205,6 +205,35 @@ namespace TalveVex.Tests
             }
         }
 
+        [Theory]
+        [InlineData("VZBA-15-GGG-63-T-22-F04", true, "Nenndruck PN63\nMediumstemperatur -10 °C bis 180 °C")]
+        [InlineData("VZAB-50-GG-16-E-V-F05-W", false, "Nenndruck PN16\nMediumstemperatur -10 °C bis 120 °C")]
+        public void TheValveHintIsWrittenAgainInTheNewLanguage(string type, bool isBallValve, string german)
+        {
+            MainForm form = Open();
+            string language = form.Language;
+            try
+            {
+                Field<RadioButton>(form, isBallValve ? "rbtnBall" : "rbtnButterfly").Checked = true;
+                Field<CheckBox>(form, isBallValve ? "UseSpecifiedBallValveCheckBox" : "UseSpecifiedButterflyValveCheckBox").Checked = true;
+                ComboBox valves = Field<ComboBox>(form, isBallValve ? "BallValveComboBox" : "ButterflyValveComboBox");
+                valves.SelectedIndex = valves.FindStringExact(type);
+                var hint = Field<Label>(form, "lblHintNomPressure");
+                string before = hint.Text;
+
+                var languages = Field<ToolStripMenuItem>(form, "languageToolStripMenuItem").DropDownItems.Cast<ToolStripItem>();
+                languages.First(i => (string)i.Tag == "de").PerformClick();
+                Assert.Equal(german, hint.Text);
+                languages.First(i => (string)i.Tag == language).PerformClick();
+                Assert.Equal(before, hint.Text);
+            }
+            finally
+            {
+                GetTranslation.Language = language;
+                form.Dispose();
+            }
+        }
+
         [Fact]
         public void TheSavedPortalCodeStaysChosen()
         {
