@@ -501,7 +501,8 @@ namespace TalveVex
                     {
                         // isCombi set means the catalog sleeve found does not reach the valve size
                         // alone. A second sleeve is then searched from its valve side down to the
-                        // valve. If no catalog part fits, a generated bush is used (typekey 6).
+                        // valve. If it is in the catalog too, both sleeves are listed, drive side
+                        // first (typekey 2); else a generated bush is used (typekey 6).
                         if (!isCombi)
                         {
                             typekey = 2;
@@ -515,6 +516,12 @@ namespace TalveVex
                                 typekey = 6;
                                 ReducingSleeve reducingBush = new ReducingSleeve(antrBauTDec.Additional_part.WrenchSizeActuator, valveAntrBauTDec.Additional_part.WrenchSizeValve);
                                 listOfRequiredAdditionalParts.Add(new AdditionalPartsDecoder(reducingBush, "gen_red_bush"));
+                            }
+                            else
+                            {
+                                typekey = 2;
+                                listOfRequiredAdditionalParts.Add(antrBauTDec);
+                                listOfRequiredAdditionalParts.Add(valveAntrBauTDec);
                             }
                         }
                     }

@@ -117,5 +117,14 @@ namespace TalveVex.Tests
             AdditionalPart bridge = Calculate(false, new BallValve(true, 30, 1.1f, 0f, "F05", 9), true)["DAPS-0060-090-RS2-F07"].Parts.Single().Additional_part;
             Assert.Equal(new[] { 17, 9 }, new[] { bridge.WrenchSizeActuator, bridge.WrenchSizeValve });
         }
+
+        [Fact]
+        public void TwoCatalogueSleevesAreListedDriveSideFirst()
+        {
+            // DFPD-80 (F0507, SW 14) on F05 SW 9 goes through the catalogue sleeves SW 14 > 11 and SW 11 > 9.
+            ResultCombination result = Calculate(false, new BallValve(true, 30, 1.1f, 0f, "F05", 9), true)["DFPD-80-RP-90-RS60-F0507"];
+            Assert.Equal("ResCombBush", result.TranslationKey);
+            Assert.Equal(new[] { "DARQ-R-1-S14-S11", "DARQ-R-1-S11-S9" }, result.Parts.Select(p => p.TypeCode));
+        }
     }
 }
