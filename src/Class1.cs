@@ -30,9 +30,9 @@ namespace TalveVex
                 DataRow row = dt.NewRow();
                 foreach (PropertyDescriptor prop in props)
                 {
-                    // A null property value is stored as-is; the row keeps whatever the DataTable
-                    // makes of null for that column.
-                    row[prop.Name] = prop.GetValue(item);
+                    // A null property value is stored as DBNull, which a DataTable takes for every
+                    // column type.
+                    row[prop.Name] = prop.GetValue(item) ?? DBNull.Value;
                 }
                 dt.Rows.Add(row);
             }
@@ -56,8 +56,9 @@ namespace TalveVex
 
             foreach (PropertyDescriptor prop in properties)
             {
-                // Columns use the declared property type, so the values copied in must match it.
-                table.Columns.Add(prop.Name, prop.PropertyType);
+                // Columns use the declared property type, or the underlying type of a nullable
+                // one, which a DataTable does not take; the values copied in must match it.
+                table.Columns.Add(prop.Name, Nullable.GetUnderlyingType(prop.PropertyType) ?? prop.PropertyType);
             }
             return table;
         }

@@ -155,9 +155,9 @@ namespace TalveVex
         {
             var flangeRows = new DataView(ds.Pressures);
 
-            // The float is formatted with the current culture, so on a system using a decimal
-            // comma 2.5 becomes "2,5" and must match the stored text exactly.
-            flangeRows.RowFilter = string.Format("Pressure_value ='{0}'", pressure.ToString());
+            // The float is formatted culture-invariant, as the stored text is, so 2.5 matches
+            // "2.5" on a system using a decimal comma too.
+            flangeRows.RowFilter = string.Format("Pressure_value ='{0}'", pressure.ToString(System.Globalization.CultureInfo.InvariantCulture));
 
             // If several rows match, the first one wins; column 0 is taken as the key.
             if (flangeRows.Count > 0)

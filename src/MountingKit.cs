@@ -57,8 +57,10 @@ namespace TalveVex
             }
             else
             {
-                // Any other kind code leaves the sizes and flange keys unset.
-                Debugger.Break();
+                // Any other kind code leaves the sizes and flange keys unset; only a debugger
+                // attached stops here.
+                if (Debugger.IsAttached)
+                    Debugger.Break();
             }
            
         }

@@ -34,8 +34,7 @@ namespace TalveVex {
 
 			//If valve is normally closed, choose above string
 			if (co) {
-				// The translation key is chosen once, from the constructor argument only. Later
-				// changes to IsNormallyClosed do not update NormallyPositionTranslationString.
+				// IsNormallyClosed sets the same key again when the normal position changes.
 				this.normallyPositionTranslationString = "valve_Ruhestellung_Geschlossen";
 			} else {
 				//If valve is normally open, choose below string
@@ -246,6 +245,7 @@ namespace TalveVex {
 				// nothing.
 				if (value != this.isNormallyClosed) {
 					this.isNormallyClosed = value;
+					this.normallyPositionTranslationString = value ? "valve_Ruhestellung_Geschlossen" : "valve_Ruhestellung_Offen";
 					// The null check is needed because invoking an event with no subscribers would
 					// throw NullReferenceException.
 					if (IsNormallyClosedChanged != null) {

@@ -50,8 +50,9 @@ namespace TalveVex.Tests
             Assert.Equal(new[] { 5, 6.5, 7, 6, 5, 4.5, 4.5, 5.5, 7.5, 10 }, Rounded(butterfly.ValvePoints));
             Assert.Equal(new double[] { 0, 0, 0, 0, 0, 0, 0, 0, 14.0625, 18.75 }, Rounded(butterfly.ResetTorquePoints));
 
-            // Changing the normal position moves the seat back to 0°.
+            // Changing the normal position moves the seat back to 0° and names the new position.
             butterfly.IsNormallyClosed = true;
+            Assert.Equal("valve_Ruhestellung_Geschlossen", butterfly.NormallyPositionTranslationString);
             Assert.Equal(new[] { 10, 7.5, 5.5, 4.5, 4.5, 5, 6, 7, 6.5, 5 }, Rounded(butterfly.ValvePoints));
             Assert.Equal(new double[] { 18.75, 14.0625, 0, 0, 0, 0, 0, 0, 0, 0 }, Rounded(butterfly.ResetTorquePoints));
         }

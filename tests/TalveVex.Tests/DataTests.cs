@@ -1,3 +1,5 @@
+using System.Collections.Generic;
+using System.Globalization;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
@@ -33,9 +35,35 @@ namespace TalveVex.Tests
             var source = new DataSource(new Inputs(), new Inputs());
             Assert.Equal("P5_5", source.GetPressureKeyOfValue(5.5f));
             Assert.Null(source.GetPressureKeyOfValue(9f));
+            // Under a culture with a decimal comma too.
+            CultureInfo culture = CultureInfo.CurrentCulture;
+            CultureInfo.CurrentCulture = new CultureInfo("de-DE");
+            try
+            {
+                Assert.Equal("P2_5", source.GetPressureKeyOfValue(2.5f));
+            }
+            finally
+            {
+                CultureInfo.CurrentCulture = culture;
+            }
             Assert.Equal(70f, source.GetDiameterForFlangeKey("F07"));
             // Only single patterns have a row.
             Assert.Equal(0f, source.GetDiameterForFlangeKey("F0507"));
+        }
+
+        private class Row
+        {
+            public string Name { get; set; }
+            public int? Count { get; set; }
+        }
+
+        [Fact]
+        public void BuildDatatableTakesNullableAndNullValues()
+        {
+            var table = Class1.BuildDatatable(new List<Row> { new Row { Name = "a", Count = 2 }, new Row() });
+            Assert.Equal(typeof(int), table.Columns["Count"].DataType);
+            Assert.Equal(2, table.Rows[0]["Count"]);
+            Assert.True(table.Rows[1].IsNull("Count") && table.Rows[1].IsNull("Name"));
         }
 
         [Theory]
