@@ -35,13 +35,12 @@ namespace TalveVex
                 // Fires only on a real change; setting the same value again raises nothing.
                 if (value != isEnabled)
                 {
+                    // The field is updated first, so handlers read the new value.
+                    isEnabled = value;
                     if (StateChanged != null)
                     {
-                        // Handlers run before the field is updated, so during the event the getter
-                        // still returns the old value.
                         StateChanged();
                     }
-                    isEnabled = value;
                 }
             }
         }
@@ -52,11 +51,11 @@ namespace TalveVex
             {
                 if (value != isOpen)
                 {
+                    isOpen = value;
                     if (StateChanged != null)
                     {
                         StateChanged();
                     }
-                    isOpen = value;
                 }
             }
         }

@@ -58,6 +58,8 @@ namespace TalveVex
                 if (item.Language == language)
                 {
                     var newEntry = new ToolStripMenuItem(item.Portal_key);
+                    // Named after its code, so the stored code is found by key below.
+                    newEntry.Name = item.Portal_key;
                     newEntry.Name = item.Portal_key;
                     newEntry.CheckedChanged += portal_code_selection_changed;
                     newEntry.Click += toolStripMenuItem_click;
@@ -741,12 +743,13 @@ namespace TalveVex
         {
             try
             {
-                // Any error while creating the PDF is swallowed, and the user gets no message.
+                // An error while creating or opening the PDF is shown to the user.
                 PDF_document_required2(this.chartResult);
             }
-            catch (Exception)
+            catch (Exception ex)
             {
                 // Behandlung, wenn beim Ausdrucken der A4-Seiten ein Fehler auftauch
+                MessageBox.Show(ex.Message);
             }
         }
 

@@ -318,7 +318,8 @@ namespace TalveVex
 
         private void draw_panel_line(object sender)
         {
-            if (sender is Panel)
+            // A TableLayoutPanel is a Panel too, so it is kept out of this branch for its own.
+            if (sender is Panel && !(sender is TableLayoutPanel))
             {
                 Panel panel = sender as Panel;
                 using (var graphics = (sender as Panel).CreateGraphics())
@@ -346,6 +347,8 @@ namespace TalveVex
                             (sender as Panel).ClientRectangle.Bottom - 1, (sender as Panel).ClientRectangle.Right,
                             (sender as Panel).ClientRectangle.Bottom - 1);
                     }
+                    pen.Dispose();
+                    pen2.Dispose();
                     graphics.Dispose();
                 }
             }
@@ -361,6 +364,8 @@ namespace TalveVex
                     graphics.DrawLine(pen2, (sender as TableLayoutPanel).ClientRectangle.Left,
                         (sender as TableLayoutPanel).ClientRectangle.Bottom, (sender as TableLayoutPanel).ClientRectangle.Right,
                         (sender as TableLayoutPanel).ClientRectangle.Bottom);
+                    pen.Dispose();
+                    pen2.Dispose();
                     graphics.Dispose();
                 }
             }
@@ -617,7 +622,7 @@ namespace TalveVex
                     comboBoxFlangeCode.SelectedItem = foundRow.FlangeCode;
                     comboBoxSW.SelectedItem = foundRow.WidthAcrossFlat;
 
-                    if (foundRow.ConnectionStandard != null)
+                    if (foundRow.NominalPressure != null)
                     {
 
                         lblHintNomPressure.Text = NominalPressureHint(foundRow);

@@ -307,10 +307,8 @@ namespace TalveVex
 			{
 				if (this.rbtnNormClosed.Checked != value)
 				{
-					// Whatever value is assigned, the setter only ever checks the normally closed
-					// button. Assigning false leaves the current state alone if it is already
-					// open, and otherwise selects closed.
-					this.rbtnNormClosed.Checked = true;
+					// control_rbtns sets the normally open button to the opposite state.
+					this.rbtnNormClosed.Checked = value;
 				}
 			}
 		}
@@ -426,12 +424,11 @@ namespace TalveVex
 			}
 			set
 			{
-				if (this.comboBoxPressure.GetItemText(comboBoxPressure.SelectedItem) != value.ToString() + "Bar")
+				if (this.comboBoxPressure.GetItemText(comboBoxPressure.SelectedItem) != value.ToString(Application.CurrentCulture) + " Bar")
 				{
-					// The comparison appends "Bar" with no space and the current culture's default
-					// formatting, while the item set here uses " Bar" with a space and the UI
-					// culture, so the two strings can differ even for the same pressure.
-					this.comboBoxPressure.SelectedItem = value.ToString(Application.CurrentCulture) + " Bar";
+					// The items are ComboBoxItems, so the one whose Value is the pressure is selected;
+					// a pressure that is not offered leaves the selection as it is.
+					this.comboBoxPressure.SelectedItem = this.comboBoxPressure.Items.Cast<ComboBoxItem>().FirstOrDefault(item => Convert.ToSingle(item.Value) == value) ?? this.comboBoxPressure.SelectedItem;
 				}
 			}
 		}
@@ -670,7 +667,7 @@ namespace TalveVex
 				{
 					IProduct theCombination;
 					bool combinationIsAvailable = this.LookUpForCombination(out theCombination);
-					SaveFileDialog savePdfDialog = new SaveFileDialog();
+					using SaveFileDialog savePdfDialog = new SaveFileDialog();
 					savePdfDialog.RestoreDirectory = true;
 					savePdfDialog.DefaultExt = "pdf";
 					savePdfDialog.Filter = "PDF|*.pdf";

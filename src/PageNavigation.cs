@@ -36,10 +36,14 @@ namespace TalveVex
                 {
                     newIndex = value;
                     // Only jumps of two or more pages rebuild the labels; a one-page step keeps
-                    // the current layout.
+                    // the current layout and only marks the new page.
                     if (measure_difference_selected_index_new_index() >= 2) 
                     {
                         panel_layout(); 
+                    }
+                    else
+                    {
+                        mark_index(newIndex);
                     }
                 }
             }
@@ -164,6 +168,9 @@ namespace TalveVex
             {
                 if (c is Label)
                 {
+                    // Each label has its own font from the designer, so the replaced one is
+                    // disposed below.
+                    Font oldFont = (c as Label).Font;
                     // Only the label whose text equals the page is bold; "..." and empty labels
                     // never match.
                     if ((c as Label).Text == neWindex.ToString())
@@ -174,6 +181,7 @@ namespace TalveVex
                     {
                         (c as Label).Font = new Font((c as Label).Font, FontStyle.Regular);
                     }
+                    oldFont.Dispose();
                 }
             }
 

@@ -15,6 +15,9 @@ namespace TalveVex
         private static extern IntPtr CreateRoundRectRgn
             (int nLeftRect, int nTopRect, int nRightRect, int nBottomRect, int nWidthEllipse, int nHeightEllipse);
 
+        [DllImport("Gdi32.dll")]
+        private static extern bool DeleteObject(IntPtr hObject);
+
         public RoundedButton()
         {
             Cursor = Cursors.Hand;
@@ -46,7 +49,12 @@ namespace TalveVex
         {
             // The region is inset 4 px on the left and 2 px on the other sides, with 4 px corner
             // ellipses. It is rebuilt from the current size each time, so it follows resizing.
-            Region = Region.FromHrgn(CreateRoundRectRgn(4, 2, Width - 2, Height - 2, 4, 4));
+            // Region.FromHrgn copies the native region, which is then deleted, as is the old Region.
+            IntPtr hrgn = CreateRoundRectRgn(4, 2, Width - 2, Height - 2, 4, 4);
+            Region oldRegion = Region;
+            Region = Region.FromHrgn(hrgn);
+            DeleteObject(hrgn);
+            oldRegion?.Dispose();
         }
 
         protected override void OnSizeChanged(EventArgs e)

@@ -95,6 +95,13 @@ namespace TalveVex.Tests
                 Assert.False(form.IsDoubleActing);
                 Assert.Contains("-RS", form.SelectedActuatorIdentCode);
                 Assert.Contains(Field<Chart>(form, "chartResult").Series, s => s.Name == GetTranslation.GetText("gen_spring"));
+
+                // The normal position and the pressure set through the window's properties.
+                form.IsNormallyClosed = false;
+                Assert.True(Field<RadioButton>(form, "rbtnNormOpened").Checked);
+                Assert.False(form.IsNormallyClosed);
+                form.Pressure = 4f;
+                Assert.Equal(4f, form.Pressure);
             }
         }
 
@@ -271,6 +278,20 @@ namespace TalveVex.Tests
         }
 
         [Fact]
+        public void PageNavigationMarksAPageOneStepAway()
+        {
+            using (var navigation = new PageNavigation())
+            {
+                int changes = 0;
+                navigation.selected_index_changed += () => changes++;
+                navigation.Maximal_pages = 5;
+                navigation.Index = 2;
+                Assert.True(Field<Label>(navigation, "btnLeft1").Enabled);
+                Assert.Equal(2, changes);
+            }
+        }
+
+        [Fact]
         public void RoundedButtonClipsToItsNewSize()
         {
             using (var button = new RoundedButton())
@@ -294,12 +315,18 @@ namespace TalveVex.Tests
                 var chosen = new List<object>();
                 combo.SelectedIndexChanged += (s, e) => chosen.Add(combo.SelectedItem);
 
+                // A handler of StateChanged reads the new state.
+                var states = new List<string>();
+                items[2].StateChanged += () => states.Add(items[2].IsEnabled + " " + items[2].IsOpen);
+
                 combo.SelectedIndex = 1;
                 items[2].IsEnabled = false;
                 combo.SelectedIndex = 2;
+                items[2].IsOpen = true;
 
                 Assert.Same(items[1], combo.SelectedItem);
                 Assert.DoesNotContain(items[2], chosen);
+                Assert.Equal(new[] { "False False", "False True" }, states);
             }
         }
     }
