@@ -36,15 +36,14 @@ public class EmbeddedAssembly
             ba = new byte[(int)stm.Length];
             stm.Read(ba, 0, (int)stm.Length);
                 // Loading straight from the bytes is tried first, and any failure falls through to
-                // the temp-file route. Loading the same assembly twice makes dic.Add throw: the
-                // first time here, where it is caught, then again after LoadFile, where it
-                // escapes.
+                // the temp-file route. An assembly loaded before keeps its first cached copy.
                 try
                 {
                     //Load the assembly in the application's domain
                     asm = Assembly.Load(ba);
                     //Add the name and assembly to the dictionary for future use
-                    dic.Add(asm.FullName, asm);
+                    if (!dic.ContainsKey(asm.FullName))
+                        dic.Add(asm.FullName, asm);
                     //Return the loaded assembly
                     return;
                 }
@@ -97,7 +96,8 @@ public class EmbeddedAssembly
         }
 
         //Add the name and assembly to the dictionary for future use
-        dic.Add(asm.FullName, asm);
+        if (!dic.ContainsKey(asm.FullName))
+            dic.Add(asm.FullName, asm);
     }
 
     /// <summary>

@@ -352,8 +352,11 @@ namespace TalveVex
             // The logo is always read from the embedded resource, and imagePath is not used. It is
             // drawn 40 × 7.2 mm, at 160 mm from the left on A4 (width minus 50 mm) and 50 mm from
             // the top.
-            var img = XImage.FromStream(typeof(PdfCertificate).Assembly.GetManifestResourceStream("TalveVex.Resources.Zallevia_Logo.png"));
-            xGraph.DrawImage(img, xPos, yPos, XUnit.FromMillimeter(40.0), XUnit.FromMillimeter(7.2));
+            using (var stream = typeof(PdfCertificate).Assembly.GetManifestResourceStream("TalveVex.Resources.Zallevia_Logo.png"))
+            using (var img = XImage.FromStream(stream))
+            {
+                xGraph.DrawImage(img, xPos, yPos, XUnit.FromMillimeter(40.0), XUnit.FromMillimeter(7.2));
+            }
 
         }
 

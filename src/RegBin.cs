@@ -24,9 +24,8 @@ namespace TalveVex
                     reg.CreateSubKey(toolName);
                 }
                 reg = reg.OpenSubKey(toolName);
-                // GetValue returns object, so != compares references, not string content, and the
-                // value is written again on almost every call.
-                if (reg.GetValue("Bin") == null || reg.GetValue("Bin") != System.Reflection.Assembly.GetExecutingAssembly().Location)
+                // GetValue returns object, so it is compared as a string, by content.
+                if (reg.GetValue("Bin") == null || (reg.GetValue("Bin") as string) != System.Reflection.Assembly.GetExecutingAssembly().Location)
                 {
                     // Reopened writable, because the key opened above is read-only.
                     reg = Registry.CurrentUser.OpenSubKey(regPath).OpenSubKey(toolName, true);
