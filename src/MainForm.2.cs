@@ -58,8 +58,6 @@ namespace TalveVex
                 if (item.Language == language)
                 {
                     var newEntry = new ToolStripMenuItem(item.Portal_key);
-                    // Named after its code, so the stored code is found by key below.
-                    newEntry.Name = item.Portal_key;
                     newEntry.Name = item.Portal_key;
                     newEntry.CheckedChanged += portal_code_selection_changed;
                     newEntry.Click += toolStripMenuItem_click;
