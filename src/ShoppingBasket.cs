@@ -59,7 +59,7 @@ namespace TalveVex
             }
             list.AddRange(accessories);
 
-            this.items = Class1.BuildDatatable(list);
+            this.items = DataTableBuilder.BuildDatatable(list);
             this.items.Columns.Add("Quantity", typeof(int));
             foreach (DataRow row in this.items.Rows)
             {

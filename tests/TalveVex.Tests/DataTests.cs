@@ -60,7 +60,7 @@ namespace TalveVex.Tests
         [Fact]
         public void BuildDatatableTakesNullableAndNullValues()
         {
-            var table = Class1.BuildDatatable(new List<Row> { new Row { Name = "a", Count = 2 }, new Row() });
+            var table = DataTableBuilder.BuildDatatable(new List<Row> { new Row { Name = "a", Count = 2 }, new Row() });
             Assert.Equal(typeof(int), table.Columns["Count"].DataType);
             Assert.Equal(2, table.Rows[0]["Count"]);
             Assert.True(table.Rows[1].IsNull("Count") && table.Rows[1].IsNull("Name"));

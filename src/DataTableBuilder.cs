@@ -7,7 +7,7 @@ using System.Data;
 
 namespace TalveVex
 {
-    public static class Class1
+    public static class DataTableBuilder
     {
         /// <summary>
         /// Creates a DataTable from a list.
