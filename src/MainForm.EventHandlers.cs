@@ -189,7 +189,7 @@ namespace TalveVex
             ButterflySelectPanel.Visible = rbtnButterfly.Checked;
 
             RefreshSavetySuggestion();
-            result_page_2_required2(false);
+            result_page_2_required(false);
         }
 
         /// <summary>
@@ -294,7 +294,7 @@ namespace TalveVex
             this.Close();
         }
 
-        private void form_closed(object sender, FormClosingEventArgs e)
+        private void form_closing(object sender, FormClosingEventArgs e)
         {
             // Portal code and language are saved while the form is closing, so they are restored
             // on the next start.
@@ -308,11 +308,11 @@ namespace TalveVex
             // Any sender other than the conditions item opens the flange finder.
             if (sender.Equals(conditionsToolStripMenuItem1))
             {
-                form_required2("conditions");
+                form_required("conditions");
             }
             else
             {
-                form_required2("flange_finder");
+                form_required("flange_finder");
             }
         }
 
@@ -425,7 +425,7 @@ namespace TalveVex
             {
                 lblHintNomPressure.Visible = false;
             }
-            result_page_2_required2(false);
+            result_page_2_required(false);
         }
 
         private void FindBallValveButton_Click(object sender, EventArgs e)
@@ -689,7 +689,7 @@ namespace TalveVex
 
         private void rbtnNormOpened_CheckedChanged(object sender, EventArgs e)
         {
-            result_page_2_required2(false);
+            result_page_2_required(false);
         }
 
         private void chartResult_MouseDown(object sender, MouseEventArgs e)

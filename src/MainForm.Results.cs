@@ -93,13 +93,13 @@ namespace TalveVex
                 // Wurde ein geringerer oder ein höherer Versorgungsdruck ausgewählt?
                 if (sender.Equals(comboBoxPressure))
                 {
-                    result_page_2_required2(true);
+                    result_page_2_required(true);
                 }
                 else
                 {
                     //Flanschdaten zu aktivieren / deaktivieren
                     panelFlangeData.Enabled = this.ckbActivateFlanges.Checked && this.SelectedZalleviaValve.Equals(string.Empty);
-                    result_page_2_required2(false);
+                    result_page_2_required(false);
                 }
             }
         }
@@ -742,7 +742,7 @@ namespace TalveVex
             try
             {
                 // An error while creating or opening the PDF is shown to the user.
-                PDF_document_required2(this.chartResult);
+                PDF_document_required(this.chartResult);
             }
             catch (Exception ex)
             {

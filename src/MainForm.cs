@@ -176,7 +176,7 @@ namespace TalveVex
 			this.InitializeComponent();
 
 			this.tableLayoutPanel1.BringToFront();
-			this.FormClosing += this.form_closed;
+			this.FormClosing += this.form_closing;
 			this.ucBreakAwayTorque.IsUnitLabelVisible = true;
 			this.lblBalkenActuator.BackColor = Color.White;
 			this.lblBalkenActuator.ForeColor = ZalleviaColor.Aterul;
@@ -213,7 +213,7 @@ namespace TalveVex
 			this.PopulateLanguageSelection();
 			// Computes the initial result without reloading the pressure list, because the data
 			// source has just been built for the default pressure.
-			this.result_page_2_required2(false);
+			this.result_page_2_required(false);
 
 
 			this.accessories = new BindingList<Accessories>();
@@ -453,7 +453,7 @@ namespace TalveVex
 				}
 				// Runs on every assignment, even when the code is unchanged, so assigning the same
 				// code again rebuilds the diagram, accessories, links and picture.
-				this.selected_actuator_changed2();
+				this.selected_actuator_changed();
 			}
 		}
 
@@ -528,7 +528,7 @@ namespace TalveVex
 
 		}
 
-		private void selected_actuator_changed2()
+		private void selected_actuator_changed()
 		{
 			string theActuatorTypeCode = this.SelectedActuatorIdentCode;
 			IProduct theCombination;
@@ -643,7 +643,7 @@ namespace TalveVex
 			}
 		}
 
-		private void result_page_2_required2(bool reloadPressureList)
+		private void result_page_2_required(bool reloadPressureList)
 		{
 			// Ignored until the constructor sets isInit, so control events fired during setup
 			// cannot trigger a calculation before dataSource and actuatorManager exist.
@@ -659,7 +659,7 @@ namespace TalveVex
 			}
 		}
 
-		private void PDF_document_required2(object senderChart)
+		private void PDF_document_required(object senderChart)
 		{
 			using (ProjectName pfi = new ProjectName())
 			{
@@ -751,7 +751,7 @@ namespace TalveVex
 			}
 		}
 
-		private void form_required2(string formType)
+		private void form_required(string formType)
 		{
 			if (formType == "conditions")
 			{

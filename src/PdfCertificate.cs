@@ -276,11 +276,11 @@ namespace TalveVex
             {
                 // This path draws a taller chart, 90 mm instead of 80 mm, and prints no hint or
                 // disclaimer on this page.
-                AddChartingImgae(xGraph, page, chart1, fontBold, textMargLeft, ref pageXPos, true, textMargLeft, heading3Zeilenabstand + 2.5f, textMargRight, 90);
+                AddChartingImage(xGraph, page, chart1, fontBold, textMargLeft, ref pageXPos, true, textMargLeft, heading3Zeilenabstand + 2.5f, textMargRight, 90);
             }
             else
             {
-                AddChartingImgae(xGraph, page, chart1, fontBold, textMargLeft, ref pageXPos, true, textMargLeft, heading3Zeilenabstand + 2.5f, textMargRight, 80);
+                AddChartingImage(xGraph, page, chart1, fontBold, textMargLeft, ref pageXPos, true, textMargLeft, heading3Zeilenabstand + 2.5f, textMargRight, 80);
 
                 AddParagraph(xGraph, fontHint, page, trans.GetText("result_certificate_14_hint_graph"), ref pageXPos,
                     textMargLeft, true, textMargLeft, 0, textMargRight);
@@ -364,7 +364,7 @@ namespace TalveVex
         /// Draws only if chart1 is a WinForms Chart. Otherwise nothing is drawn and yPos stays
         /// unchanged.
         /// </summary>
-        private static void AddChartingImgae(XGraphics xGraph, PdfPage page, object chart1, XFont font, XUnit xPos,
+        private static void AddChartingImage(XGraphics xGraph, PdfPage page, object chart1, XFont font, XUnit xPos,
             ref XUnit yPos, bool newLine, XUnit margLeft, float zeilenAbstand, XUnit margRight,
             float height)
         {

@@ -24,7 +24,7 @@ namespace TalveVex
             EmbeddedAssembly.Load("TalveVex.PdfSharp.dll", "PdfSharp.dll");
             // The handler must be registered before MainForm is created, so that assemblies
             // requested later, such as PdfSharp, are resolved from the embedded copies.
-            AppDomain.CurrentDomain.AssemblyResolve += Current_Domain_AssemblyRevolve;
+            AppDomain.CurrentDomain.AssemblyResolve += CurrentDomain_AssemblyResolve;
             SetFontResolver();
             Application.Run(new MainForm());
         }
@@ -40,7 +40,7 @@ namespace TalveVex
             PdfSharp.Fonts.GlobalFontSettings.FontResolver = new PdfSharp.Snippets.Font.FailsafeFontResolver();
         }
 
-        private static System.Reflection.Assembly Current_Domain_AssemblyRevolve(Object sender, ResolveEventArgs e)
+        private static System.Reflection.Assembly CurrentDomain_AssemblyResolve(Object sender, ResolveEventArgs e)
         {
             // Returning null lets the runtime continue its normal resolution failure.
             return EmbeddedAssembly.Get(e.Name);
