@@ -84,22 +84,22 @@ namespace TalveVex
             // First we initialize the combo boxes
 
             // Show types of valve
-            this.MaterialComboBox.DataSource = this.valveFilter.FilterTypeOfValves;
+            this.TypeOfValveComboBox.DataSource = this.valveFilter.FilterTypeOfValves;
             // The items are shown through their "Text" property. This is a string, so renaming
             // that property is not caught at compile time.
-            this.MaterialComboBox.DisplayMember = "Text";
+            this.TypeOfValveComboBox.DisplayMember = "Text";
             
             // Show valve connection standard
-            this.ValveConnectionComboBox.DataSource = this.valveFilter.FilterConnectionStandard;
-            this.ValveConnectionComboBox.DisplayMember = "Text";
+            this.ConnectionStandardComboBox.DataSource = this.valveFilter.FilterConnectionStandard;
+            this.ConnectionStandardComboBox.DisplayMember = "Text";
             
             // Show nominal diameters
             this.NominalDiameterComboBox.DataSource = this.valveFilter.FilterNominalDiameters;
             this.NominalDiameterComboBox.DisplayMember = "Text";
             
             // Show sealing materials
-            this.ValveFunctionComboBox.DataSource = this.valveFilter.FilterSealingMaterials;
-            this.ValveFunctionComboBox.DisplayMember = "Text";
+            this.SealingMaterialComboBox.DataSource = this.valveFilter.FilterSealingMaterials;
+            this.SealingMaterialComboBox.DisplayMember = "Text";
 
             // Show nominal pressure
             this.NominalPressureComboBox.DataSource = this.valveFilter.FilterNominalPressures;
@@ -113,12 +113,12 @@ namespace TalveVex
             // Define data binding
             // The selected items in the combo boxes are bound to the corresponding CurrentX property of the valveFilter object
             // With "OnPropertyChanged" we ensure, that a property change is sent immediately when the user selects something in the combo box
-            this.MaterialComboBox.DataBindings.Add("SelectedItem", this.valveFilter, "CurrentTypeOfValve", false, DataSourceUpdateMode.OnPropertyChanged);
+            this.TypeOfValveComboBox.DataBindings.Add("SelectedItem", this.valveFilter, "CurrentTypeOfValve", false, DataSourceUpdateMode.OnPropertyChanged);
             // The bound property names are strings too. A renamed Current* property surfaces only
             // at runtime, when the binding is created.
-            this.ValveConnectionComboBox.DataBindings.Add("SelectedItem", this.valveFilter, "CurrentConnectionStandard", false, DataSourceUpdateMode.OnPropertyChanged);
+            this.ConnectionStandardComboBox.DataBindings.Add("SelectedItem", this.valveFilter, "CurrentConnectionStandard", false, DataSourceUpdateMode.OnPropertyChanged);
             this.NominalDiameterComboBox.DataBindings.Add("SelectedItem", this.valveFilter, "CurrentNominalDiameter", false, DataSourceUpdateMode.OnPropertyChanged);
-            this.ValveFunctionComboBox.DataBindings.Add("SelectedItem", this.valveFilter, "CurrentSealingMaterial", false, DataSourceUpdateMode.OnPropertyChanged);
+            this.SealingMaterialComboBox.DataBindings.Add("SelectedItem", this.valveFilter, "CurrentSealingMaterial", false, DataSourceUpdateMode.OnPropertyChanged);
             this.NominalPressureComboBox.DataBindings.Add("SelectedItem", this.valveFilter, "CurrentNominalPressure", false, DataSourceUpdateMode.OnPropertyChanged);
             this.ShutOfMaterialComboBox.DataBindings.Add("SelectedItem", this.valveFilter, "CurrentShutOfMaterial", false, DataSourceUpdateMode.OnPropertyChanged);
 
@@ -327,14 +327,14 @@ namespace TalveVex
             // Set "IsOpen" flag of corresponding drop down to true to make the control look sane while scrolling (do not show trash).
             // See ComboBox.DrawItem event handler, usually used to implement owner draw lists.
 
-            if (sender == this.MaterialComboBox && this.valveFilter.CurrentTypeOfValve != null)
+            if (sender == this.TypeOfValveComboBox && this.valveFilter.CurrentTypeOfValve != null)
             {
                 // The flag is only set when the box has a current item. A box with no selection
                 // opens without triggering a refresh.
                 valveFilter.CurrentTypeOfValve.IsOpen = true;
                 dropdownopened = true;
             }
-            else if (sender == this.ValveConnectionComboBox && this.valveFilter.CurrentConnectionStandard != null)
+            else if (sender == this.ConnectionStandardComboBox && this.valveFilter.CurrentConnectionStandard != null)
             {
                 valveFilter.CurrentConnectionStandard.IsOpen = true;
                 dropdownopened = true;
@@ -344,7 +344,7 @@ namespace TalveVex
                 valveFilter.CurrentNominalDiameter.IsOpen = true;
                 dropdownopened = true;
             }
-            else if (sender == this.ValveFunctionComboBox && this.valveFilter.CurrentSealingMaterial != null)
+            else if (sender == this.SealingMaterialComboBox && this.valveFilter.CurrentSealingMaterial != null)
             {
                 valveFilter.CurrentSealingMaterial.IsOpen = true;
                 dropdownopened = true;
@@ -378,12 +378,12 @@ namespace TalveVex
 
             // Mirrors ComboBox_DropDown. The sender decides which flag is cleared. If the current
             // item is null, nothing is cleared and no refresh follows.
-            if (sender == this.MaterialComboBox && this.valveFilter.CurrentTypeOfValve != null)
+            if (sender == this.TypeOfValveComboBox && this.valveFilter.CurrentTypeOfValve != null)
             {
                 valveFilter.CurrentTypeOfValve.IsOpen = false;
                 dropdownclosed = true;
             }
-            else if (sender == this.ValveConnectionComboBox && this.valveFilter.CurrentConnectionStandard != null)
+            else if (sender == this.ConnectionStandardComboBox && this.valveFilter.CurrentConnectionStandard != null)
             {
                 valveFilter.CurrentConnectionStandard.IsOpen = false;
                 dropdownclosed = true;
@@ -393,7 +393,7 @@ namespace TalveVex
                 valveFilter.CurrentNominalDiameter.IsOpen = false;
                 dropdownclosed = true;
             }
-            else if (sender == this.ValveFunctionComboBox && this.valveFilter.CurrentSealingMaterial != null)
+            else if (sender == this.SealingMaterialComboBox && this.valveFilter.CurrentSealingMaterial != null)
             {
                 valveFilter.CurrentSealingMaterial.IsOpen = false;
                 dropdownclosed = true;
@@ -458,10 +458,10 @@ namespace TalveVex
         private System.Windows.Forms.DataGridView ValvesDataGridView;
         private System.Windows.Forms.Label label1;
         private System.Windows.Forms.Label SelectedProductLabel;
-        private StateComboBox MaterialComboBox;
-        private StateComboBox ValveConnectionComboBox;
+        private StateComboBox TypeOfValveComboBox;
+        private StateComboBox ConnectionStandardComboBox;
         private StateComboBox NominalDiameterComboBox;
-        private StateComboBox ValveFunctionComboBox;
+        private StateComboBox SealingMaterialComboBox;
         private System.Windows.Forms.Label CountLabel;
         private System.Windows.Forms.BindingSource BindingSource;
         private RoundedButton OkButton;
@@ -495,10 +495,10 @@ namespace TalveVex
             this.ShutOfMaterialComboBox = new TalveVex.StateComboBox();
             this.NominalPressureComboBox = new TalveVex.StateComboBox();
             this.OkButton = new TalveVex.RoundedButton();
-            this.ValveFunctionComboBox = new TalveVex.StateComboBox();
+            this.SealingMaterialComboBox = new TalveVex.StateComboBox();
             this.NominalDiameterComboBox = new TalveVex.StateComboBox();
-            this.ValveConnectionComboBox = new TalveVex.StateComboBox();
-            this.MaterialComboBox = new TalveVex.StateComboBox();
+            this.ConnectionStandardComboBox = new TalveVex.StateComboBox();
+            this.TypeOfValveComboBox = new TalveVex.StateComboBox();
             ((System.ComponentModel.ISupportInitialize)(this.ValvesDataGridView)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.BindingSource)).BeginInit();
             this.SuspendLayout();
@@ -693,18 +693,18 @@ namespace TalveVex
             this.OkButton.UseVisualStyleBackColor = false;
             this.OkButton.Click += new System.EventHandler(this.OkButton_Click);
             // 
-            // ValveFunctionComboBox
+            // SealingMaterialComboBox
             // 
-            this.ValveFunctionComboBox.DrawMode = System.Windows.Forms.DrawMode.OwnerDrawFixed;
-            this.ValveFunctionComboBox.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
-            this.ValveFunctionComboBox.FormattingEnabled = true;
-            this.ValveFunctionComboBox.Location = new System.Drawing.Point(288, 123);
-            this.ValveFunctionComboBox.Name = "ValveFunctionComboBox";
-            this.ValveFunctionComboBox.Size = new System.Drawing.Size(247, 21);
-            this.ValveFunctionComboBox.TabIndex = 69;
-            this.ValveFunctionComboBox.DropDown += new System.EventHandler(this.ComboBox_DropDown);
-            this.ValveFunctionComboBox.DropDownClosed += new System.EventHandler(this.ComboBox_DropDownClosed);
-            this.ValveFunctionComboBox.SelectedValueChanged += new System.EventHandler(this.ComboBox_SelectedValueChanged);
+            this.SealingMaterialComboBox.DrawMode = System.Windows.Forms.DrawMode.OwnerDrawFixed;
+            this.SealingMaterialComboBox.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+            this.SealingMaterialComboBox.FormattingEnabled = true;
+            this.SealingMaterialComboBox.Location = new System.Drawing.Point(288, 123);
+            this.SealingMaterialComboBox.Name = "SealingMaterialComboBox";
+            this.SealingMaterialComboBox.Size = new System.Drawing.Size(247, 21);
+            this.SealingMaterialComboBox.TabIndex = 69;
+            this.SealingMaterialComboBox.DropDown += new System.EventHandler(this.ComboBox_DropDown);
+            this.SealingMaterialComboBox.DropDownClosed += new System.EventHandler(this.ComboBox_DropDownClosed);
+            this.SealingMaterialComboBox.SelectedValueChanged += new System.EventHandler(this.ComboBox_SelectedValueChanged);
             // 
             // NominalDiameterComboBox
             // 
@@ -719,31 +719,31 @@ namespace TalveVex
             this.NominalDiameterComboBox.DropDownClosed += new System.EventHandler(this.ComboBox_DropDownClosed);
             this.NominalDiameterComboBox.SelectedValueChanged += new System.EventHandler(this.ComboBox_SelectedValueChanged);
             // 
-            // ValveConnectionComboBox
+            // ConnectionStandardComboBox
             // 
-            this.ValveConnectionComboBox.DrawMode = System.Windows.Forms.DrawMode.OwnerDrawFixed;
-            this.ValveConnectionComboBox.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
-            this.ValveConnectionComboBox.FormattingEnabled = true;
-            this.ValveConnectionComboBox.Location = new System.Drawing.Point(288, 67);
-            this.ValveConnectionComboBox.Name = "ValveConnectionComboBox";
-            this.ValveConnectionComboBox.Size = new System.Drawing.Size(247, 21);
-            this.ValveConnectionComboBox.TabIndex = 67;
-            this.ValveConnectionComboBox.DropDown += new System.EventHandler(this.ComboBox_DropDown);
-            this.ValveConnectionComboBox.DropDownClosed += new System.EventHandler(this.ComboBox_DropDownClosed);
-            this.ValveConnectionComboBox.SelectedValueChanged += new System.EventHandler(this.ComboBox_SelectedValueChanged);
+            this.ConnectionStandardComboBox.DrawMode = System.Windows.Forms.DrawMode.OwnerDrawFixed;
+            this.ConnectionStandardComboBox.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+            this.ConnectionStandardComboBox.FormattingEnabled = true;
+            this.ConnectionStandardComboBox.Location = new System.Drawing.Point(288, 67);
+            this.ConnectionStandardComboBox.Name = "ConnectionStandardComboBox";
+            this.ConnectionStandardComboBox.Size = new System.Drawing.Size(247, 21);
+            this.ConnectionStandardComboBox.TabIndex = 67;
+            this.ConnectionStandardComboBox.DropDown += new System.EventHandler(this.ComboBox_DropDown);
+            this.ConnectionStandardComboBox.DropDownClosed += new System.EventHandler(this.ComboBox_DropDownClosed);
+            this.ConnectionStandardComboBox.SelectedValueChanged += new System.EventHandler(this.ComboBox_SelectedValueChanged);
             // 
-            // MaterialComboBox
+            // TypeOfValveComboBox
             // 
-            this.MaterialComboBox.DrawMode = System.Windows.Forms.DrawMode.OwnerDrawFixed;
-            this.MaterialComboBox.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
-            this.MaterialComboBox.FormattingEnabled = true;
-            this.MaterialComboBox.Location = new System.Drawing.Point(288, 39);
-            this.MaterialComboBox.Name = "MaterialComboBox";
-            this.MaterialComboBox.Size = new System.Drawing.Size(247, 21);
-            this.MaterialComboBox.TabIndex = 66;
-            this.MaterialComboBox.DropDown += new System.EventHandler(this.ComboBox_DropDown);
-            this.MaterialComboBox.DropDownClosed += new System.EventHandler(this.ComboBox_DropDownClosed);
-            this.MaterialComboBox.SelectedValueChanged += new System.EventHandler(this.ComboBox_SelectedValueChanged);
+            this.TypeOfValveComboBox.DrawMode = System.Windows.Forms.DrawMode.OwnerDrawFixed;
+            this.TypeOfValveComboBox.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+            this.TypeOfValveComboBox.FormattingEnabled = true;
+            this.TypeOfValveComboBox.Location = new System.Drawing.Point(288, 39);
+            this.TypeOfValveComboBox.Name = "TypeOfValveComboBox";
+            this.TypeOfValveComboBox.Size = new System.Drawing.Size(247, 21);
+            this.TypeOfValveComboBox.TabIndex = 66;
+            this.TypeOfValveComboBox.DropDown += new System.EventHandler(this.ComboBox_DropDown);
+            this.TypeOfValveComboBox.DropDownClosed += new System.EventHandler(this.ComboBox_DropDownClosed);
+            this.TypeOfValveComboBox.SelectedValueChanged += new System.EventHandler(this.ComboBox_SelectedValueChanged);
             // 
             // SelectButterflyValve
             // 
@@ -757,10 +757,10 @@ namespace TalveVex
             this.Controls.Add(this.lblValveSelectionKrit5Title);
             this.Controls.Add(this.OkButton);
             this.Controls.Add(this.CountLabel);
-            this.Controls.Add(this.ValveFunctionComboBox);
+            this.Controls.Add(this.SealingMaterialComboBox);
             this.Controls.Add(this.NominalDiameterComboBox);
-            this.Controls.Add(this.ValveConnectionComboBox);
-            this.Controls.Add(this.MaterialComboBox);
+            this.Controls.Add(this.ConnectionStandardComboBox);
+            this.Controls.Add(this.TypeOfValveComboBox);
             this.Controls.Add(this.SelectedProductLabel);
             this.Controls.Add(this.label1);
             this.Controls.Add(this.ValvesDataGridView);

@@ -176,7 +176,7 @@ namespace TalveVex.Tests
             using (var dialog = new SelectButterflyValve())
             {
                 dialog.Show();
-                var types = Field<StateComboBox>(dialog, "MaterialComboBox");
+                var types = Field<StateComboBox>(dialog, "TypeOfValveComboBox");
                 var items = (List<FilterItem>)types.DataSource;
                 Field<ButterflyValveFilter>(dialog, "valveFilter").CurrentTypeOfValve = items[1];
                 // No valve has two types, so the other type is greyed while the box is shut.
