@@ -44,8 +44,8 @@ namespace TalveVex
         /// <summary>
         /// pressureString is used as the prefix of the torque column names, not as a number.
         /// </summary>
-        public ActuatorDecoder(string antriebsTypeCode, string tptNumb, string pressureString, int tSw, string pictureKey, float pFactor, ITechnicalData IData)
-            : base(tptNumb, antriebsTypeCode, pictureKey)
+        public ActuatorDecoder(string antriebsTypeCode, string partNumber, string pressureString, int tSw, string pictureKey, float pFactor, ITechnicalData tecData)
+            : base(partNumber, antriebsTypeCode, pictureKey)
         {
             wrenchSize = tSw;
 
@@ -67,7 +67,7 @@ namespace TalveVex
             }
 
             //Depending of the size, the spring power, and the type of the actuator the torque will be looked up
-            SetBaTorque(pressureString, IData.GetTorqueListForActuators(actorTableRowName));
+            SetBaTorque(pressureString, tecData.GetTorqueListForActuators(actorTableRowName));
         }
 
         /// <summary>
@@ -121,7 +121,7 @@ namespace TalveVex
         /// <summary>
         /// The flange diameter for the mounting flange at the lower part of the actuator
         /// </summary>
-        public string FlageSign
+        public string FlangeSign
         {
             get { return flangeSign; }
         }

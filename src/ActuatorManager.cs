@@ -481,7 +481,7 @@ namespace TalveVex
             List<AdditionalPartsDecoder> listOfRequiredAdditionalParts = new List<AdditionalPartsDecoder>();
             //creates valveflange and actuatorflange based on its keys in the database.
             Flange valveFlange = new Flange(valvet.FlangeKey, tecDataTmp);
-            Flange actuatorFlange = new Flange(antrDec.FlageSign, tecDataTmp);
+            Flange actuatorFlange = new Flange(antrDec.FlangeSign, tecDataTmp);
             //typekey is used for adding points for the result class, which characterize the situation.
             int typekey = 0;
             //test if flanges can be combined.
@@ -538,7 +538,7 @@ namespace TalveVex
                     // Valve wrench size is larger than the actuator's, so a generated bridge is
                     // listed (typekey 7).
                     typekey = 7;
-                    MountingKit bridge = new MountingKit(antrDec.FlageSign, valvet.FlangeKey, antrDec.WrenchSize, valvet.WidthAcrossFlats);
+                    MountingKit bridge = new MountingKit(antrDec.FlangeSign, valvet.FlangeKey, antrDec.WrenchSize, valvet.WidthAcrossFlats);
                     listOfRequiredAdditionalParts.Add(new AdditionalPartsDecoder(bridge, "gen_bridge"));
                 }
             }
@@ -550,7 +550,7 @@ namespace TalveVex
                 if (valvet.WidthAcrossFlats > antrDec.WrenchSize)//looking for a bridge
                 {
                     typekey = 7;
-                    MountingKit bridge = new MountingKit(antrDec.FlageSign, valvet.FlangeKey, antrDec.WrenchSize, valvet.WidthAcrossFlats);
+                    MountingKit bridge = new MountingKit(antrDec.FlangeSign, valvet.FlangeKey, antrDec.WrenchSize, valvet.WidthAcrossFlats);
                     listOfRequiredAdditionalParts.Add(new AdditionalPartsDecoder(bridge, "gen_bridge"));
                 }
                 else//looking for a combination of reducing sleeve and bridge.
@@ -590,8 +590,8 @@ namespace TalveVex
                                 // built from the catalog bridge's flanges, from the drive's wrench
                                 // size to the valve's.
                                 typekey = 7; //if we arrive here, we cant sort the actuator into list --> will not be selected --> then atleast one result must fit on first tab
-                                MountingKit bridgeWeh = new MountingKit((bridge.Additional_part as MountingKit).FlangeKeyLarge, (bridge.Additional_part as MountingKit).FlangeKeySmall, antrDec.WrenchSize, valveAntrBauTDec.Additional_part.WrenchSizeValve);
-                                listOfRequiredAdditionalParts.Add(new AdditionalPartsDecoder(((AdditionalPart)bridgeWeh), "gen_bridge"));
+                                MountingKit generatedBridge = new MountingKit((bridge.Additional_part as MountingKit).FlangeKeyLarge, (bridge.Additional_part as MountingKit).FlangeKeySmall, antrDec.WrenchSize, valveAntrBauTDec.Additional_part.WrenchSizeValve);
+                                listOfRequiredAdditionalParts.Add(new AdditionalPartsDecoder(generatedBridge, "gen_bridge"));
                             }
                         }
                     }
@@ -603,8 +603,7 @@ namespace TalveVex
                 }
             }
             //adds all Actuatorvalvecombinations to the returnlist.
-            ResultCombination hallo = new ResultCombination(typekey, antrDec, valvet, tecDataTmp, pressureKey, listOfRequiredAdditionalParts);
-            resCombList.Add(hallo);
+            resCombList.Add(new ResultCombination(typekey, antrDec, valvet, tecDataTmp, pressureKey, listOfRequiredAdditionalParts));
         }
 
         /// <summary>
@@ -621,7 +620,7 @@ namespace TalveVex
         {
 
             // Fallback bridge, returned when no catalog bridge matches.
-            AdditionalPart newBridge = new MountingKit(antrDecT.FlageSign, valvet.FlangeKey, antrDecT.WrenchSize, valvet.WidthAcrossFlats);
+            AdditionalPart newBridge = new MountingKit(antrDecT.FlangeSign, valvet.FlangeKey, antrDecT.WrenchSize, valvet.WidthAcrossFlats);
             bool done = false;
             combi = false;
             //search for needed bridge

@@ -23,7 +23,7 @@ namespace TalveVex
         {
             FilterMaterials = new List<FilterItem>();
             FilterValveConnections = new List<FilterItem>();
-            FilterNominalDiamters = new List<FilterItem>();
+            FilterNominalDiameters = new List<FilterItem>();
             FilterValveFunctions = new List<FilterItem>();
             FilterSealingMaterials = new List<FilterItem>();
 
@@ -33,7 +33,7 @@ namespace TalveVex
             FilterItem unselectedItem = new FilterItem(null, GetTranslation.GetText("valve_zallevia_unselected"), string.Empty);
             FilterMaterials.Add(unselectedItem);
             FilterValveConnections.Add(unselectedItem);
-            FilterNominalDiamters.Add(unselectedItem);
+            FilterNominalDiameters.Add(unselectedItem);
             FilterValveFunctions.Add(unselectedItem);
             FilterSealingMaterials.Add(unselectedItem);
 
@@ -89,7 +89,7 @@ namespace TalveVex
 
             foreach (string value in sortedList.Values)
             {
-                FilterNominalDiamters.Add(new FilterItem(value, value, "NominalDiameter"));
+                FilterNominalDiameters.Add(new FilterItem(value, value, "NominalDiameter"));
             }
 
             // Valve function list filter item
@@ -111,7 +111,7 @@ namespace TalveVex
             private set;
         }
 
-        public List<FilterItem> FilterNominalDiamters
+        public List<FilterItem> FilterNominalDiameters
         {
             get;
             private set;
@@ -354,7 +354,7 @@ namespace TalveVex
                 // Set all filters to disabled, that are already selected
                 this.FilterMaterials.Where(f => f.Value != null).ToList().ForEach(f => f.IsEnabled = false);
                 this.FilterValveConnections.Where(f => f.Value != null).ToList().ForEach(f => f.IsEnabled = false);
-                this.FilterNominalDiamters.Where(f => f.Value != null).ToList().ForEach(f => f.IsEnabled = false);
+                this.FilterNominalDiameters.Where(f => f.Value != null).ToList().ForEach(f => f.IsEnabled = false);
                 this.FilterValveFunctions.Where(f => f.Value != null).ToList().ForEach(f => f.IsEnabled = false);
                 this.FilterSealingMaterials.Where(f => f.Value != null).ToList().ForEach(f => f.IsEnabled = false);
   
@@ -387,7 +387,7 @@ namespace TalveVex
                     }
 
                     IEnumerable<string> validNominalDiameters = filteredList.Select(x => x.NominalDiameter).Distinct();
-                    foreach (FilterItem item in FilterNominalDiamters)
+                    foreach (FilterItem item in FilterNominalDiameters)
                     {
                         if (validNominalDiameters.Contains(item.Value))
                         {
@@ -419,7 +419,7 @@ namespace TalveVex
                 // Set all filters to enabled because nothing is selected
                 this.FilterMaterials.ForEach(f => f.IsEnabled = true);
                 this.FilterValveConnections.ForEach(f => f.IsEnabled = true);
-                this.FilterNominalDiamters.ForEach(f => f.IsEnabled = true);
+                this.FilterNominalDiameters.ForEach(f => f.IsEnabled = true);
                 this.FilterValveFunctions.ForEach(f => f.IsEnabled = true);
                 this.FilterSealingMaterials.ForEach(f => f.IsEnabled = true);
             }

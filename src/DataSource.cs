@@ -153,16 +153,16 @@ namespace TalveVex
         /// <param name="pressure">pressure in bar</param>
         public string GetPressureKeyOfValue(float pressure)
         {
-            var flangeRows = new DataView(ds.Pressures);
+            var pressureRows = new DataView(ds.Pressures);
 
             // The float is formatted culture-invariant, as the stored text is, so 2.5 matches
             // "2.5" on a system using a decimal comma too.
-            flangeRows.RowFilter = string.Format("Pressure_value ='{0}'", pressure.ToString(System.Globalization.CultureInfo.InvariantCulture));
+            pressureRows.RowFilter = string.Format("Pressure_value ='{0}'", pressure.ToString(System.Globalization.CultureInfo.InvariantCulture));
 
             // If several rows match, the first one wins; column 0 is taken as the key.
-            if (flangeRows.Count > 0)
+            if (pressureRows.Count > 0)
             {
-                return flangeRows[0][0].ToString();
+                return pressureRows[0][0].ToString();
             }
             else // should not happen
             {

@@ -162,7 +162,7 @@ namespace TalveVex
 
         }
 
-        private void mark_index(int neWindex)
+        private void mark_index(int pageIndex)
         {
             foreach (Control c in panel1.Controls)
             {
@@ -173,7 +173,7 @@ namespace TalveVex
                     Font oldFont = (c as Label).Font;
                     // Only the label whose text equals the page is bold; "..." and empty labels
                     // never match.
-                    if ((c as Label).Text == neWindex.ToString())
+                    if ((c as Label).Text == pageIndex.ToString())
                     {
                         (c as Label).Font = new Font((c as Label).Font, FontStyle.Bold);
                     }
@@ -185,7 +185,7 @@ namespace TalveVex
                 }
             }
 
-            if (neWindex == 1)
+            if (pageIndex == 1)
             {
                 btnLeft1.Enabled = false;
                 btnLeftAll.Enabled = false;
@@ -197,7 +197,7 @@ namespace TalveVex
             }
 
             // Right arrows are off on the last page, and also when there is at most one page.
-            if (maxPages > 1 && neWindex != maxPages)
+            if (maxPages > 1 && pageIndex != maxPages)
             {
                 btnRight1.Enabled = true;
                 btnRightAll.Enabled = true;

@@ -47,7 +47,7 @@ namespace TalveVex
             ValveConnectionComboBox.DataSource = valveFilter.FilterValveConnections;
             ValveConnectionComboBox.DisplayMember = "Text";
 
-            NominalDiameterComboBox.DataSource = valveFilter.FilterNominalDiamters;
+            NominalDiameterComboBox.DataSource = valveFilter.FilterNominalDiameters;
             NominalDiameterComboBox.DisplayMember = "Text";
 
             ValveFunctionComboBox.DataSource = valveFilter.FilterValveFunctions;

@@ -6,14 +6,14 @@ namespace TalveVex {
 		/// <summary>
 		/// Initializes a new instance of the <see cref="Valve"/> class.
 		/// </summary>
-		/// <param name="co">Determines if the valve is a closed valve.<para>True if this valve is a normally closed valve.</para></param>
+		/// <param name="normallyClosed">Determines if the valve is a closed valve.<para>True if this valve is a normally closed valve.</para></param>
 		/// <param name="breakAwayTorque">The break away torque of the valve.</param>
 		/// <param name="safetyFactor">The safety factor of the valve.</param>
 		/// <param name="resetTorqueFactor">The reset torque factor of the valve.</param>
 		/// <param name="flangeType">The key indicates the type of the flange that is mounted onto the valve.</param>
-		/// <param name="swt">The width across the flats of the valve.</param>
+		/// <param name="widthAcrossFlats">The width across the flats of the valve.</param>
 		/// <param name="typeTransString">A string identifying the translation in the translations file.</param>
-		public Valve(bool co, double breakAwayTorque, float safetyFactor, float resetTorqueFactor, string flangeType, int swt, string typeTransString) {
+		public Valve(bool normallyClosed, double breakAwayTorque, float safetyFactor, float resetTorqueFactor, string flangeType, int widthAcrossFlats, string typeTransString) {
 			// Only the fields listed here are set; partNumber, typeCode and pictureKey keep their
 			// "-", "-" and empty defaults until SetValues is called.
 			this.FlangeKey = flangeType;
@@ -26,14 +26,14 @@ namespace TalveVex {
 			// If this line moves above the two factor setters, the earlier WritePoints calls see
 			// the real torque.
 			this.breakAwayTorque = breakAwayTorque;
-			this.WidthAcrossFlats = swt;
+			this.WidthAcrossFlats = widthAcrossFlats;
 			// Set on the field so IsNormallyClosedChanged is not raised during construction. No
 			// handler could be attached yet in any case.
-			this.isNormallyClosed = co;
+			this.isNormallyClosed = normallyClosed;
 			this.translationKey = typeTransString;
 
 			//If valve is normally closed, choose above string
-			if (co) {
+			if (normallyClosed) {
 				// IsNormallyClosed sets the same key again when the normal position changes.
 				this.normallyPositionTranslationString = "valve_Ruhestellung_Geschlossen";
 			} else {

@@ -83,7 +83,7 @@ namespace TalveVex {
 			// The actuator field must have at least 2 characters, or Substring(2) throws;
 			// everything after the first two characters is taken as the size.
 			string size = data[index].Substring(2);
-			string sk = this.SetSizeKey(size);
+			string sk = this.GetSizeKey(size);
 
 			// An "S" in the actuator field adds data[index + 3] to the actuator string, so the
 			// code must have four fields from index onward. Otherwise only three are read.
@@ -161,34 +161,34 @@ namespace TalveVex {
 		}
 
 		/// <summary>
-		/// Sets the size key.
+		/// Gets the size key.
 		/// </summary>
 		/// <param name="size">The size.</param>
 		/// <returns>Returns a key to identify the size.</returns>
-		private string SetSizeKey(string size) {
+		private string GetSizeKey(string size) {
 			int length = size.Length;
 
-			string dummy = string.Empty;
+			string sizeKey = string.Empty;
 
 			// Pads the size to four characters, for example "16" becomes "0016". A size of length
 			// 0 or more than 4 returns an empty string, which gives an empty size segment in the
 			// actuator string.
 			switch (length) {
 				case 1:
-					dummy = string.Format("000{0}", size);
+					sizeKey = string.Format("000{0}", size);
 					break;
 				case 2:
-					dummy = string.Format("00{0}", size);
+					sizeKey = string.Format("00{0}", size);
 					break;
 				case 3:
-					dummy = string.Format("0{0}", size);
+					sizeKey = string.Format("0{0}", size);
 					break;
 				case 4:
-					dummy = size;
+					sizeKey = size;
 					break;
 			}
 
-			return dummy;
+			return sizeKey;
 		}
 	}
 }
