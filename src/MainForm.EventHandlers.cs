@@ -48,26 +48,26 @@ namespace TalveVex
         private void SetDefaultFlangeCodes()
         {
 
-            EnumerableRowCollection<string> ballValves = Data.GetData.ZalleviaBallValves.Select(f => f.FlangeCode);
-            EnumerableRowCollection<string> butterflyValves = Data.GetData.ZalleviaButterflyValve.Select(f => f.FlangeCode); ;
+            EnumerableRowCollection<string> ballValveFlangeCodes = Data.GetData.ZalleviaBallValves.Select(f => f.FlangeCode);
+            EnumerableRowCollection<string> butterflyValveFlangeCodes = Data.GetData.ZalleviaButterflyValve.Select(f => f.FlangeCode);
 
-            List<string> l = new List<string>();
-            l.AddRange(ballValves);
-            l.AddRange(butterflyValves);
+            List<string> flangeCodes = new List<string>();
+            flangeCodes.AddRange(ballValveFlangeCodes);
+            flangeCodes.AddRange(butterflyValveFlangeCodes);
             // Existing items must be read before the Clear below, or they would be lost from the
             // merged list.
             foreach (var item in comboBoxFlangeCode.Items)
             {
-                l.Add(item.ToString());
+                flangeCodes.Add(item.ToString());
             }
             // Codes from both valve tables and any items already in the list are merged,
             // duplicates dropped and the result sorted. For example, the inputs "B", "A", "B"
             // become "A", "B".
-            l = l.Distinct().OrderBy(f => f).ToList();
+            flangeCodes = flangeCodes.Distinct().OrderBy(f => f).ToList();
 
             // Items are cleared before binding, so the list shows only the bound codes.
             comboBoxFlangeCode.Items.Clear();
-            comboBoxFlangeCode.DataSource = l;
+            comboBoxFlangeCode.DataSource = flangeCodes;
 
         }
 
@@ -107,9 +107,9 @@ namespace TalveVex
                 // settings on closing.
                 portCode = (sender as ToolStripMenuItem).Text;
                 // With a single item there is nothing to uncheck.
-                if (unitsToolStripMenuItem1.DropDownItems.Count > 1)
+                if (portalToolStripMenuItem.DropDownItems.Count > 1)
                 {
-                    foreach (ToolStripMenuItem item in unitsToolStripMenuItem1.DropDownItems)
+                    foreach (ToolStripMenuItem item in portalToolStripMenuItem.DropDownItems)
                     {
                         if (!item.Equals(sender))
                         {
@@ -227,19 +227,19 @@ namespace TalveVex
         /// <summary>
         /// manually draw panel-border
         /// </summary>
-        private void draw_panel_border_manually(object sender, bool rbtn)
+        private void draw_panel_border_manually(object panel, bool isChecked)
         {
-            if (sender is ColoredBorderPanel)
+            if (panel is ColoredBorderPanel)
             {
-                if (rbtn)
+                if (isChecked)
                 {
-                    (sender as ColoredBorderPanel).BorderColor = ZalleviaColor.Caerul;
-                    (sender as ColoredBorderPanel).BorderWidth = 3;
+                    (panel as ColoredBorderPanel).BorderColor = ZalleviaColor.Caerul;
+                    (panel as ColoredBorderPanel).BorderWidth = 3;
                 }
                 else
                 {
-                    (sender as ColoredBorderPanel).BorderColor = ZalleviaColor.Canul;
-                    (sender as ColoredBorderPanel).BorderWidth = 1;
+                    (panel as ColoredBorderPanel).BorderColor = ZalleviaColor.Canul;
+                    (panel as ColoredBorderPanel).BorderWidth = 1;
                 }
             }
         }

@@ -52,7 +52,7 @@ namespace TalveVex
         {
             // The list is cleared first because this runs again after a language change and would
             // otherwise duplicate entries.
-            unitsToolStripMenuItem1.DropDownItems.Clear();
+            portalToolStripMenuItem.DropDownItems.Clear();
             foreach (DataSetSchwenkantriebe.Portal_codesRow item in Data.GetData.PortalCode.Rows)
             {
                 if (item.Language == language)
@@ -64,22 +64,22 @@ namespace TalveVex
                     if (newEntry.Text == PortalCode)
                         newEntry.Checked = true;
 
-                    unitsToolStripMenuItem1.DropDownItems.Add(newEntry);
+                    portalToolStripMenuItem.DropDownItems.Add(newEntry);
                 }
             }
 
             // If the stored portal code is not among the entries for this language, the first
             // entry is checked instead. This indexes item 0 and throws when no portal codes exist
             // for the language.
-            if (!this.unitsToolStripMenuItem1.DropDownItems.ContainsKey(PortalCode))
-                (this.unitsToolStripMenuItem1.DropDownItems[0] as ToolStripMenuItem).Checked = true;
+            if (!this.portalToolStripMenuItem.DropDownItems.ContainsKey(PortalCode))
+                (this.portalToolStripMenuItem.DropDownItems[0] as ToolStripMenuItem).Checked = true;
         }
 
         private void toolStripMenuItem_click(object sender, EventArgs e)
         {
             // Clicking an already checked language or unit entry leaves it checked, so one entry
             // in each of these menus always stays selected.
-            if ((sender as ToolStripMenuItem).OwnerItem.Equals(languageToolStripMenuItem) || (sender as ToolStripMenuItem).OwnerItem.Equals(unitsToolStripMenuItem1))
+            if ((sender as ToolStripMenuItem).OwnerItem.Equals(languageToolStripMenuItem) || (sender as ToolStripMenuItem).OwnerItem.Equals(portalToolStripMenuItem))
                 if (!(sender as ToolStripMenuItem).Checked)
                     (sender as ToolStripMenuItem).Checked = true;
         }
@@ -219,15 +219,15 @@ namespace TalveVex
                 // panel rows 1 to 4.
                 foreach (KeyValuePair<string, ResultCombination> kvp in calc.ResultListWithAdditionalParts.OrderBy(kvp => kvp.Value.PriceFactorAdditionalParts))
                 {
-                    bool dAPSCountOK = false;
+                    bool countOK = false;
                     // A result whose ActuatorType contains neither DAPS nor DFPD is never
                     // accepted.
                     if (kvp.Value.ActuatorType.Contains("DAPS") && countDAPS < 2)
-                        dAPSCountOK = true;
+                        countOK = true;
                     else if (kvp.Value.ActuatorType.Contains("DFPD") && countDFPD < 2)
-                        dAPSCountOK = true;
+                        countOK = true;
 
-                    if (dAPSCountOK)
+                    if (countOK)
                     {
                         if (i == 0)
                             write_Result_in_Panel_TableResult(kvp.Value, this.panelRow_1, tecData);

@@ -122,7 +122,7 @@ namespace TalveVex
 		private ToolStripMenuItem exitToolStripMenuItem1;
 		private ToolStripMenuItem programToolStripMenuItem1;
 		private ToolStripMenuItem languageToolStripMenuItem;
-		private ToolStripMenuItem unitsToolStripMenuItem1;
+		private ToolStripMenuItem portalToolStripMenuItem;
 		private ToolStripMenuItem helpToolStripMenuItem1;
 		private ToolStripMenuItem conditionsToolStripMenuItem1;
 		private RadioButton rbtnButterfly;
@@ -822,7 +822,7 @@ namespace TalveVex
 			this.exitToolStripMenuItem1.Text = tl.GetText("Menu_file_exit");
 			this.programToolStripMenuItem1.Text = tl.GetText("Menu_settings");
 			this.languageToolStripMenuItem.Text = tl.GetText("Menu_program_language");
-			this.unitsToolStripMenuItem1.Text = tl.GetText("Menu_program_portal");
+			this.portalToolStripMenuItem.Text = tl.GetText("Menu_program_portal");
 			this.helpToolStripMenuItem1.Text = tl.GetText("Menu_help");
 			this.conditionsToolStripMenuItem1.Text = tl.GetText("Menu_help_conditions");
 			if (this.lblHintNomPressure.Visible && this.SelectedZalleviaValve != string.Empty)

@@ -251,7 +251,7 @@ namespace TalveVex.Tests
                 using (MainForm form = Open())
                 {
                     Assert.Equal("us", form.PortalCode);
-                    var portals = Field<ToolStripMenuItem>(form, "unitsToolStripMenuItem1").DropDownItems.Cast<ToolStripMenuItem>();
+                    var portals = Field<ToolStripMenuItem>(form, "portalToolStripMenuItem").DropDownItems.Cast<ToolStripMenuItem>();
                     Assert.Equal(new[] { "us" }, portals.Where(i => i.Checked).Select(i => i.Text));
                 }
             }
