@@ -73,9 +73,9 @@ namespace TalveVex
 
             XUnit macMarginLeft = textMargLeft + XUnit.FromMillimeter(45.0);
 
-            // pageXPos holds the vertical position of the body text; every AddText and
+            // pageYPos holds the vertical position of the body text; every AddText and
             // AddParagraph call advances it through its ref parameter.
-            XUnit pageXPos = textMargTop;
+            XUnit pageYPos = textMargTop;
 
             // These gaps are in millimetres and are added below a line only when that call starts
             // a new line.
@@ -99,20 +99,20 @@ namespace TalveVex
                 ref normalTextPosY, page.Width - XUnit.FromMillimeter(42.3f), true, XUnit.FromMillimeter(10.0), 5);
 
             AddText(xGraph, fontTitle, page, trans.GetText("result_certificate_title"),
-                ref pageXPos, textMargLeft, true, textMargLeft, headingZeilenabstand);
+                ref pageYPos, textMargLeft, true, textMargLeft, headingZeilenabstand);
 
             //Adding headline "Selected Actuator"
 
             AddText(xGraph, fontBold, page, trans.GetText("result_certificate_01_equipment"),
-                ref pageXPos, textMargLeft, false, textMargLeft, heading3Zeilenabstand);
+                ref pageYPos, textMargLeft, false, textMargLeft, heading3Zeilenabstand);
 
             // The label before this was drawn with newLine false, so this value shares its row,
             // and only this call moves the cursor down.
-            AddText(xGraph, fontPlain, page, projektName, ref pageXPos, macMarginLeft, true, textMargLeft,
+            AddText(xGraph, fontPlain, page, projektName, ref pageYPos, macMarginLeft, true, textMargLeft,
                 headingZeilenabstand);
 
 
-            AddText(xGraph, fontCategory, page, trans.GetText("result_certificate_actuator_title"), ref pageXPos, textMargLeft,
+            AddText(xGraph, fontCategory, page, trans.GetText("result_certificate_actuator_title"), ref pageYPos, textMargLeft,
                 true, textMargLeft, heading3Zeilenabstand);
 
 
@@ -120,67 +120,67 @@ namespace TalveVex
             // type-code and part-number rows run beside it from the label column.
             var img2 = XImage.FromStream(PngStream(Util.GetImage(antDec.PictureKey)));
 
-            AddImage(xGraph, img2, textMargLeft, pageXPos, page, 20, 20, fontBold);
+            AddImage(xGraph, img2, textMargLeft, pageYPos, page, 20, 20, fontBold);
 
             AddText(xGraph, fontBold, page, trans.GetText("result_certificate_03_typecode"),
-                ref pageXPos, macMarginLeft, false, textMargLeft, heading3Zeilenabstand);
+                ref pageYPos, macMarginLeft, false, textMargLeft, heading3Zeilenabstand);
 
             AddText(xGraph, fontPlain, page, antDec.TypeCode,
-                ref pageXPos, normalTextPosX, true, textMargLeft, heading3Zeilenabstand);
+                ref pageYPos, normalTextPosX, true, textMargLeft, heading3Zeilenabstand);
 
             AddText(xGraph, fontBold, page, trans.GetText("result_certificate_04_part_numb"),
-                ref pageXPos, macMarginLeft, false, textMargLeft, heading3Zeilenabstand);
+                ref pageYPos, macMarginLeft, false, textMargLeft, heading3Zeilenabstand);
 
             AddText(xGraph, fontPlain, page, antDec.PartNumber,
-                ref pageXPos, normalTextPosX, true, textMargLeft, heading3Zeilenabstand);
+                ref pageYPos, normalTextPosX, true, textMargLeft, heading3Zeilenabstand);
 
-            AddText(xGraph, fontBold, page, trans.GetText("actuator_principle"), ref pageXPos, macMarginLeft, false,
+            AddText(xGraph, fontBold, page, trans.GetText("actuator_principle"), ref pageYPos, macMarginLeft, false,
                 textMargLeft, heading3Zeilenabstand);
             // If antDec is not an ActuatorDecoder, the "as" cast yields null and this line throws
             // NullReferenceException.
-            AddText(xGraph, fontPlain, page, trans.GetText((antDec as ActuatorDecoder).ActorType), ref pageXPos,
+            AddText(xGraph, fontPlain, page, trans.GetText((antDec as ActuatorDecoder).ActorType), ref pageYPos,
                 normalTextPosX, true, textMargLeft, heading3Zeilenabstand);
 
-            AddText(xGraph, fontBold, page, trans.GetText("application_selection"), ref pageXPos, macMarginLeft, false,
+            AddText(xGraph, fontBold, page, trans.GetText("application_selection"), ref pageYPos, macMarginLeft, false,
                 textMargLeft, heading3Zeilenabstand);
 
             if ((antDec as ActuatorDecoder).IsDoubleActing)
             {
-                AddText(xGraph, fontPlain, page, trans.GetText("actuator_double_act"), ref pageXPos, normalTextPosX,
+                AddText(xGraph, fontPlain, page, trans.GetText("actuator_double_act"), ref pageYPos, normalTextPosX,
                     true, textMargLeft, heading3Zeilenabstand);
             }
             else //SingleActing
             {
-                AddText(xGraph, fontPlain, page, trans.GetText("actuator_single_act"), ref pageXPos, normalTextPosX,
+                AddText(xGraph, fontPlain, page, trans.GetText("actuator_single_act"), ref pageYPos, normalTextPosX,
                     true, textMargLeft, heading3Zeilenabstand);
             }
 
-            AddText(xGraph, fontBold, page, trans.GetText("application_pressure"), ref pageXPos, macMarginLeft, false,
+            AddText(xGraph, fontBold, page, trans.GetText("application_pressure"), ref pageYPos, macMarginLeft, false,
                 textMargLeft, headingZeilenabstand);
             // The pressure is formatted with the UI culture, so the decimal separator follows the
             // user's settings.
             AddText(xGraph, fontPlain, page,
                 Convert.ToString(appDataActive.Pressure, System.Windows.Forms.Application.CurrentCulture) + " Bar",
-                ref pageXPos, normalTextPosX, true, textMargLeft, headingZeilenabstand);
+                ref pageYPos, normalTextPosX, true, textMargLeft, headingZeilenabstand);
 
 
             //Adding headline "Selected Valve"
             AddText(xGraph, fontCategory, page, trans.GetText("result_certificate _valve_title"),
-                ref pageXPos, textMargLeft, true, textMargLeft, heading3Zeilenabstand);
+                ref pageYPos, textMargLeft, true, textMargLeft, heading3Zeilenabstand);
 
             AddText(xGraph, fontBold, page, trans.GetText("result_certificate_03_typecode"),
-                ref pageXPos, macMarginLeft, false, textMargLeft, heading3Zeilenabstand);
+                ref pageYPos, macMarginLeft, false, textMargLeft, heading3Zeilenabstand);
 
             // A selected valve name takes precedence over the decoded type code.
             if (!string.IsNullOrEmpty(appDataActive.SelectedZalleviaValve))
             {
                 AddText(xGraph, fontPlain, page, appDataActive.SelectedZalleviaValve,
-                    ref pageXPos, normalTextPosX, true, textMargLeft, heading3Zeilenabstand);
+                    ref pageYPos, normalTextPosX, true, textMargLeft, heading3Zeilenabstand);
             }
             else
             {
                 AddText(xGraph, fontPlain, page, valvDec.TypeCode,
-                    ref pageXPos, normalTextPosX, true, textMargLeft, heading3Zeilenabstand);
+                    ref pageYPos, normalTextPosX, true, textMargLeft, heading3Zeilenabstand);
             }
 
             // Image 
@@ -188,61 +188,61 @@ namespace TalveVex
             {
                 // The type-code row has already advanced the cursor, so the valve image is raised
                 // by 3.5 mm to line up with that row.
-                var img3StartPos = pageXPos - (XUnit)XUnit.FromMillimeter(3.5);
+                var img3StartPos = pageYPos - XUnit.FromMillimeter(3.5);
                 var img3 = XImage.FromStream(PngStream(Util.GetImage(valvDec.PictureKey)));
                 AddImage(xGraph, img3, textMargLeft, img3StartPos, page, 20, 20, fontBold);
             }
 
 
             AddText(xGraph, fontBold, page, trans.GetText("result_certificate_04_part_numb"),
-                ref pageXPos, macMarginLeft, false, textMargLeft, heading3Zeilenabstand);
+                ref pageYPos, macMarginLeft, false, textMargLeft, heading3Zeilenabstand);
 
             if (!string.IsNullOrEmpty(appDataActive.SelectedZalleviaValve))
             {
                 AddText(xGraph, fontPlain, page, valvDec.PartNumber,
-                    ref pageXPos, normalTextPosX, true, textMargLeft, heading3Zeilenabstand);
+                    ref pageYPos, normalTextPosX, true, textMargLeft, heading3Zeilenabstand);
             }
             else
             {
                 AddText(xGraph, fontPlain, page, valvDec.PartNumber,
-                    ref pageXPos, normalTextPosX, true, textMargLeft, heading3Zeilenabstand);
+                    ref pageYPos, normalTextPosX, true, textMargLeft, heading3Zeilenabstand);
             }
 
-            AddText(xGraph, fontBold, page, trans.GetText("result_certificate_06_valve_type"), ref pageXPos,
+            AddText(xGraph, fontBold, page, trans.GetText("result_certificate_06_valve_type"), ref pageYPos,
                 macMarginLeft, false, textMargLeft, heading3Zeilenabstand);
-            AddText(xGraph, fontPlain, page, trans.GetText(valvDec.TranslationKey), ref pageXPos, normalTextPosX, true,
+            AddText(xGraph, fontPlain, page, trans.GetText(valvDec.TranslationKey), ref pageYPos, normalTextPosX, true,
                 textMargLeft, heading3Zeilenabstand);
 
-            AddText(xGraph, fontBold, page, trans.GetText("valve_Ruhestellung"), ref pageXPos, macMarginLeft, false,
+            AddText(xGraph, fontBold, page, trans.GetText("valve_Ruhestellung"), ref pageYPos, macMarginLeft, false,
                 textMargLeft, heading3Zeilenabstand);
             AddText(xGraph, fontPlain, page,
-                trans.GetText((valvDec as IValve).NormallyPositionTranslationString), ref pageXPos, normalTextPosX, true,
+                trans.GetText((valvDec as IValve).NormallyPositionTranslationString), ref pageYPos, normalTextPosX, true,
                 textMargLeft, heading3Zeilenabstand);
 
-            AddText(xGraph, fontBold, page, trans.GetText("valve_breakaway"), ref pageXPos, macMarginLeft, false,
+            AddText(xGraph, fontBold, page, trans.GetText("valve_breakaway"), ref pageYPos, macMarginLeft, false,
                 textMargLeft, heading3Zeilenabstand);
             AddText(xGraph, fontPlain, page,
                 (valvDec as IValve).BreakAwayTorque.ToString(System.Windows.Forms.Application.CurrentCulture) + " Nm",
-                ref pageXPos, normalTextPosX, true, textMargLeft, heading3Zeilenabstand);
+                ref pageYPos, normalTextPosX, true, textMargLeft, heading3Zeilenabstand);
 
-            AddText(xGraph, fontBold, page, trans.GetText("application_safety"), ref pageXPos, macMarginLeft, false,
+            AddText(xGraph, fontBold, page, trans.GetText("application_safety"), ref pageYPos, macMarginLeft, false,
                 textMargLeft, headingZeilenabstand);
-            AddText(xGraph, fontPlain, page, (valvDec as IValve).SafetyFactor.ToString(), ref pageXPos, normalTextPosX,
+            AddText(xGraph, fontPlain, page, (valvDec as IValve).SafetyFactor.ToString(), ref pageYPos, normalTextPosX,
                 true, textMargLeft, headingZeilenabstand);
 
             //show medienauswahl result
             if (isCombAv)
             {
                 AddText(xGraph, fontBold, page, trans.GetText("valve_medienauswahl_hint"),
-                    ref pageXPos, textMargLeft, true, textMargLeft, heading3Zeilenabstand);
+                    ref pageYPos, textMargLeft, true, textMargLeft, heading3Zeilenabstand);
 
                 // Adds 3 mm above the combination paragraph and 5 mm below it, because
                 // AddParagraph advances only by full lines.
-                pageXPos += XUnit.FromMillimeter(3);
+                pageYPos += XUnit.FromMillimeter(3);
                 AddParagraph(xGraph, fontPlain, page, trans.GetText("result_certificat_hint_combination_found") +
-                    " (" + trans.GetText("result_certificate_04_part_numb") + " " + combCode.PartNumber + ")", ref pageXPos, textMargLeft,
+                    " (" + trans.GetText("result_certificate_04_part_numb") + " " + combCode.PartNumber + ")", ref pageYPos, textMargLeft,
                     true, textMargLeft, 0.5f, textMargRight);
-                pageXPos += XUnit.FromMillimeter(5);
+                pageYPos += XUnit.FromMillimeter(5);
             }
 
 
@@ -252,23 +252,23 @@ namespace TalveVex
                 var vf = new ValveFacts(valvDec.TypeCode, appData.IsBallValve);
                 // Moves the cursor back 5 mm to close up part of the 6.5 mm gap left after the
                 // safety-factor row.
-                pageXPos += XUnit.FromMillimeter(-5);
+                pageYPos += XUnit.FromMillimeter(-5);
 
                 foreach (var kvp in vf.Facts)
                 {
                     // Each fact is printed as a label and value on one row, with a 1 mm gap below
                     // it.
                     AddText(xGraph, fontBold, page, kvp.Key,
-                        ref pageXPos, macMarginLeft, false, textMargLeft, 1);
+                        ref pageYPos, macMarginLeft, false, textMargLeft, 1);
                     AddText(xGraph, fontPlain, page, kvp.Value,
-                            ref pageXPos, normalTextPosX, true, textMargLeft, 1);
+                            ref pageYPos, normalTextPosX, true, textMargLeft, 1);
                 }
             }
 
             //Graphic
-            AddText(xGraph, fontCategory, page, trans.GetText("result_certificate_10_graph_title"), ref pageXPos,
+            AddText(xGraph, fontCategory, page, trans.GetText("result_certificate_10_graph_title"), ref pageYPos,
                 textMargLeft, true, textMargLeft, heading3Zeilenabstand);
-            pageXPos += XUnit.FromMillimeter(6.5);
+            pageYPos += XUnit.FromMillimeter(6.5);
 
             // Thanks to &&, the dictionary lookup runs only when HasAdditionalPart is true. If
             // antDec.TypeCode is missing as a key, the indexer throws KeyNotFoundException.
@@ -276,19 +276,19 @@ namespace TalveVex
             {
                 // This path draws a taller chart, 90 mm instead of 80 mm, and prints no hint or
                 // disclaimer on this page.
-                AddChartingImage(xGraph, page, chart1, fontBold, textMargLeft, ref pageXPos, true, textMargLeft, heading3Zeilenabstand + 2.5f, textMargRight, 90);
+                AddChartingImage(xGraph, page, chart1, fontBold, textMargLeft, ref pageYPos, true, textMargLeft, heading3Zeilenabstand + 2.5f, textMargRight, 90);
             }
             else
             {
-                AddChartingImage(xGraph, page, chart1, fontBold, textMargLeft, ref pageXPos, true, textMargLeft, heading3Zeilenabstand + 2.5f, textMargRight, 80);
+                AddChartingImage(xGraph, page, chart1, fontBold, textMargLeft, ref pageYPos, true, textMargLeft, heading3Zeilenabstand + 2.5f, textMargRight, 80);
 
-                AddParagraph(xGraph, fontHint, page, trans.GetText("result_certificate_14_hint_graph"), ref pageXPos,
+                AddParagraph(xGraph, fontHint, page, trans.GetText("result_certificate_14_hint_graph"), ref pageYPos,
                     textMargLeft, true, textMargLeft, 0, textMargRight);
 
                 // Adding a plain number to an XUnit adds points, so this adds 10 pt, about 3.5 mm.
-                pageXPos = pageXPos + 10;
+                pageYPos = pageYPos + 10;
 
-                AddParagraph(xGraph, fontHint, page, trans.GetText("result_certificate_disclaimer"), ref pageXPos,
+                AddParagraph(xGraph, fontHint, page, trans.GetText("result_certificate_disclaimer"), ref pageYPos,
                     textMargLeft, true, textMargLeft, 0, textMargRight);
             }
 
@@ -301,43 +301,43 @@ namespace TalveVex
                 accessoryPage.Size = PdfSharp.PageSize.A4;
 
                 XGraphics acXGraph = XGraphics.FromPdfPage(accessoryPage);
-                pageXPos = textMargTop;
+                pageYPos = textMargTop;
                 AddLogo(acXGraph, accessoryPage, System.IO.Directory.GetCurrentDirectory() + "\\Zallevia_Logo.png", accessoryPage.Width - XUnit.FromMillimeter(50.0),
                     XUnit.FromMillimeter(50.0));
 
 
-                AddText(acXGraph, fontCategory, accessoryPage, trans.GetText("accessories_title"), ref pageXPos, textMargLeft,
+                AddText(acXGraph, fontCategory, accessoryPage, trans.GetText("accessories_title"), ref pageYPos, textMargLeft,
                     true, textMargLeft, heading3Zeilenabstand);
 
                 //write accessories list
                 foreach (var access in appDataActive.Accessories)
                 {
                     AddText(acXGraph, fontBold, accessoryPage, access.Designation,
-                        ref pageXPos, textMargLeft, true, textMargLeft, heading3Zeilenabstand);
+                        ref pageYPos, textMargLeft, true, textMargLeft, heading3Zeilenabstand);
 
                     AddText(acXGraph, fontBold, accessoryPage, trans.GetText("result_certificate_03_typecode"),
-                        ref pageXPos, macMarginLeft, false, textMargLeft, heading3Zeilenabstand);
+                        ref pageYPos, macMarginLeft, false, textMargLeft, heading3Zeilenabstand);
 
                     AddText(acXGraph, fontPlain, accessoryPage, access.Type,
-                        ref pageXPos, normalTextPosX, true, textMargLeft, heading3Zeilenabstand);
+                        ref pageYPos, normalTextPosX, true, textMargLeft, heading3Zeilenabstand);
 
                     AddText(acXGraph, fontBold, accessoryPage, trans.GetText("result_certificate_04_part_numb"),
-                        ref pageXPos, macMarginLeft, false, textMargLeft, heading3Zeilenabstand);
+                        ref pageYPos, macMarginLeft, false, textMargLeft, heading3Zeilenabstand);
 
                     AddText(acXGraph, fontPlain, accessoryPage, access.PartNo,
-                        ref pageXPos, normalTextPosX, true, textMargLeft, heading3Zeilenabstand);
+                        ref pageYPos, normalTextPosX, true, textMargLeft, heading3Zeilenabstand);
                 }
 
                 // Adds 12 pt before and between the paragraphs. A paragraph shorter than one full
                 // line does not move the cursor on its own.
-                pageXPos = pageXPos + 12;
+                pageYPos = pageYPos + 12;
 
-                AddParagraph(acXGraph, fontHint, accessoryPage, trans.GetText("result_certificate_14_hint_graph"), ref pageXPos,
+                AddParagraph(acXGraph, fontHint, accessoryPage, trans.GetText("result_certificate_14_hint_graph"), ref pageYPos,
                     textMargLeft, true, textMargLeft, 0, textMargRight);
 
-                pageXPos = pageXPos + 12;
+                pageYPos = pageYPos + 12;
 
-                AddParagraph(acXGraph, fontHint, accessoryPage, trans.GetText("result_certificate_disclaimer"), ref pageXPos,
+                AddParagraph(acXGraph, fontHint, accessoryPage, trans.GetText("result_certificate_disclaimer"), ref pageYPos,
                     textMargLeft, true, textMargLeft, 0, textMargRight);
             }
 
@@ -387,9 +387,6 @@ namespace TalveVex
 
                 if (newLine)
                 {
-                    // xPos is a value parameter, so this assignment has no effect outside the
-                    // method.
-                    xPos = margLeft;
                     yPos = yPos + XUnit.FromMillimeter(height) + XUnit.FromMillimeter(zeilenAbstand);
                 }
             }
