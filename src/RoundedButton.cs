@@ -26,7 +26,7 @@ namespace TalveVex
 
             // This goes through the override below, so the flat-appearance colours and the region
             // are set at construction.
-            BackColor = Color.FromArgb(0, 145, 220);
+            BackColor = ZalleviaColor.Caerul;
             ForeColor = Color.White;
         }
 
