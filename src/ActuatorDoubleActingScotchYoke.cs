@@ -20,7 +20,6 @@ namespace TalveVex
             // Ten points: index 0 is the 0° value, index 5 the 50° value and index 9 the 90°
             // value.
             ActuatorPoints = new double[10];
-            ActuatorPoints = new double[10];
             //Linie in 0-50-90 Grad zeichnen
             ActuatorPoints[0] = NullDegree;                                 //0°
             // Example with 0° = 100 and 50° = 40: points 1 to 4 are 80, 64, 52 and 43.

@@ -55,15 +55,15 @@ namespace TalveVex
         {
             get
             {
-                // Returns the same object as part; the casts do not change it. Any other subclass
+                // Returns part when it is a reducing sleeve or a mounting kit; any other subclass
                 // comes back as null.
                 if (part is ReducingSleeve)
                 {
-                    return ((ReducingSleeve)part);
+                    return part;
                 }
                 else if (part is MountingKit)
                 {
-                    return ((MountingKit)part);
+                    return part;
                 }
                 else { return null; }
             }

@@ -281,7 +281,6 @@ namespace TalveVex
             // series and axis settings.
             if (this.actuatorManager != null && this.actuatorManager.ResultListWithAdditionalParts.Count > 0)
             {
-                ICalculation actGroup = actuatorManager;
                 Actuator actuator = create_selected_actuator();
 
                 #region Create Valve Chart
@@ -386,7 +385,7 @@ namespace TalveVex
                 #region Create Actuator Chart
 
                 // Gab es ein Ergebnis eines Aktuators
-                if (actGroup.ResultListWithAdditionalParts.Count > 0)
+                if (actuatorManager.ResultListWithAdditionalParts.Count > 0)
                 {
                     // Erstelle eine neue Liste vom Typen Series, innerhalb welcher sich alle Daten der Aktuatorkurve befinden soll für die Charts
                     Series actPointList = new Series(translation.GetText("gen_actuator"));
@@ -412,10 +411,9 @@ namespace TalveVex
                     }
 
                     // Bestimme, welchen Punkt der Aktuator Kurve man als Maximum darstellt
-                    double maxChartSeries = 0;
                     // The Y axis maximum starts from the actuator torque at 0 degrees; for single
                     // acting actuators it is raised to Spring90 below if that value is larger.
-                    maxChartSeries = actuator.ActuatorPoints[0];
+                    double maxChartSeries = actuator.ActuatorPoints[0];
 
                     // Speicher die erstellte Liste in der Chart ab
                     chartResult.Series.Add(actPointList);
@@ -805,7 +803,7 @@ namespace TalveVex
             // the current culture so the decimal separator matches the UI.
             for (int i = 0; i < 105; i += 5)
             {
-                comboBoxSafety.Items.Add((1d + ((double)i) / 100d).ToString(Application.CurrentCulture));
+                comboBoxSafety.Items.Add((1d + i / 100d).ToString(Application.CurrentCulture));
             }
         }
     }

@@ -541,7 +541,6 @@ namespace TalveVex
 				this.DrawDiagramm();
 				if (!string.IsNullOrEmpty(this.SelectedZalleviaValve))
 				{
-					combinationIsAvailable = false;
 					combinationIsAvailable = this.LookUpForCombination(out theCombination);
 					if (theCombination == null)
 					{

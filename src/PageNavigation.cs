@@ -153,10 +153,8 @@ namespace TalveVex
                 int w = maxPages * 14;
                 panel1.Size = new Size(w, 16);
 
-                int pos_x1 = 217 - w;
-                int pos_x2 = 233 - w;
-                btnRight1.Location = new Point(pos_x1, 4);
-                btnRightAll.Location = new Point(pos_x2, 4);
+                btnRight1.Location = new Point(217 - w, 4);
+                btnRightAll.Location = new Point(233 - w, 4);
             }
             mark_index(index);
 

@@ -35,7 +35,6 @@ namespace TalveVex
             }
             catch (Exception)
             { // Catch skippt den Eintrag in die Reg
-                regPath.Clone();
             }// do nothing!
         }
     }
