@@ -1,7 +1,7 @@
 // Stand-in for the framework's chart assembly (System.Windows.Forms.DataVisualization) under Mono,
 // whose own build throws NotImplementedException as soon as a ChartArea or Series is added.
-// Written from the callers in src/ (MainForm DrawDiagramm, TranslateChart, chartResult_MouseDown,
-// PdfCertificate AddChartingImage) and the main window's designer: only the members they use.
+// It holds only the members that src/ (MainForm DrawDiagramm, TranslateChart, chartResult_MouseDown,
+// PdfCertificate AddChartingImage) and the main window's designer use.
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Drawing;
